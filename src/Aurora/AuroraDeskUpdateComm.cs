@@ -370,42 +370,42 @@ public class AuroraDeskUpdateComm
 		byte ucCommand = pucAux[ConstantHeader.RX_CMD];
 		switch (ucCommand)
 			{
-			case (ConstantHeader.SEND_AUR_DESK_DATA):
+			case (SEND_AUR_DESK_DATA):
                 {
 				byte ucRxPar = pucAux[ConstantHeader.RX_PARAM_0];
 				switch (ucRxPar)
 					{
-					case (ConstantHeader.PAR_AUR_DESK_SERIAL_NO):
+					case (PAR_AUR_DESK_SERIAL_NO):
 						_SN = "";
 						for (ucCounter = (byte)7; ucCounter <= 12; ucCounter++)          // allocato spazio necessario per serial number
 							{
 							_SN = _SN + (char.ConvertFromUtf32((int)pucAux[ucCounter]));
 							}
 						break;
-					case (ConstantHeader.PAR_AUR_DESK_PART_NO):
+					case (PAR_AUR_DESK_PART_NO):
 						_PN = "";
 						for (ucCounter = (byte)7; ucCounter <= 17; ucCounter++)          // allocato spazio necessario per Part Number
 							{
 							_PN = _PN + (char.ConvertFromUtf32(pucAux[ucCounter]));
 							}
 						break;
-					case (ConstantHeader.PAR_AUR_DESK_WK_YR):
+					case (PAR_AUR_DESK_WK_YR):
 						_WK = "";
 						for (ucCounter = (byte)7; ucCounter <= 10; ucCounter++)          // allocato spazio necessario per Week/YEAR
 							_WK = _WK + char.ConvertFromUtf32(pucAux[ucCounter]);
 						break;
-					case (ConstantHeader.PAR_AUR_DESK_FIRMWARE):
+					case (PAR_AUR_DESK_FIRMWARE):
 						_FW = "";
 						for (ucCounter = (byte)7; ucCounter <= 10; ucCounter++)          // allocato spazio necessario per Firmaware release
 							_FW = _FW + char.ConvertFromUtf32(pucAux[ucCounter]);
 						break;
-					case (ConstantHeader.PAR_AUR_DESK_TIME_DATE):
+					case (PAR_AUR_DESK_TIME_DATE):
 						break;
-					case (ConstantHeader.PAR_AUR_DESK_TFT_DATA):
+					case (PAR_AUR_DESK_TFT_DATA):
 						break;
-					case (ConstantHeader.PAR_AUR_DESK_STATE):
+					case (PAR_AUR_DESK_STATE):
 						break;
-					case (ConstantHeader.PAR_AUR_DESK_RADIO):
+					case (PAR_AUR_DESK_RADIO):
 						{
 						for (ucCounter = 7; ucCounter <= gpucRadioData.Length + 7; ucCounter++)
 							{
@@ -416,7 +416,7 @@ public class AuroraDeskUpdateComm
 							}
 						}
 						break;
-					case (ConstantHeader.PAR_AUR_DESK_RS485):
+					case (PAR_AUR_DESK_RS485):
 						{
 						for (ucCounter = 7; ucCounter <= gpuc485Data.Length + 7; ucCounter++)
 							{
@@ -433,7 +433,7 @@ public class AuroraDeskUpdateComm
 				break;
 				}
 
-			case (ConstantHeader.SEND_AUR_DESK_FLASH_DATA_CHUNK):
+			case (SEND_AUR_DESK_FLASH_DATA_CHUNK):
 				{
 				int i;
 				for (i = 0; i < (pucAux[ConstantHeader.RX_LEN] - 9); i++)
@@ -446,33 +446,33 @@ public class AuroraDeskUpdateComm
 				break;
 				}
 
-			case (ConstantHeader.SEND_AUR_DESK_ERASE_FLASH_SECTOR_RESULT):
+			case (SEND_AUR_DESK_ERASE_FLASH_SECTOR_RESULT):
 				gucEraseResult = pucAux[ConstantHeader.RX_PARAM_0];
 				break;
 
-			case (ConstantHeader.SEND_AUR_DESK_WRITE_FLASH_DATA_CHUNK_RESULT):
+			case (SEND_AUR_DESK_WRITE_FLASH_DATA_CHUNK_RESULT):
 				gucWriteResult = pucAux[ConstantHeader.RX_PARAM_0];
 				break;
 
-			case (ConstantHeader.SEND_AUR_DESK_JUMP_TO_BOOT_RESULT):
+			case (SEND_AUR_DESK_JUMP_TO_BOOT_RESULT):
 				gucJumpResult = pucAux[ConstantHeader.RX_PARAM_0];
 				gucJumpType = pucAux[ConstantHeader.RX_PARAM_0 + 1];
 				gucJumpState = pucAux[ConstantHeader.RX_PARAM_0 + 2];
 				break;
 
-			case (ConstantHeader.SEND_AUR_DESK_PREPARE_BOOT_RESULT):
+			case (SEND_AUR_DESK_PREPARE_BOOT_RESULT):
 				gucSetBootResult = pucAux[ConstantHeader.RX_PARAM_0 + 1];
 				break;
 
-			case (ConstantHeader.SEND_INVERTER_DATA):	// Lettura informazione inverter
+			case (SEND_INVERTER_DATA):	// Lettura informazione inverter
 				{
 				if (pucAux[ConstantHeader.RX_PARAM_1] >= InverterState.Length || InverterState[pucAux[ConstantHeader.RX_PARAM_1]] == null)
 					break;
 				switch (pucAux[ConstantHeader.RX_PARAM_0]) {
-					case (ConstantHeader.PAR_INVERTER_STATE):
+					case (PAR_INVERTER_STATE):
 						InverterState[pucAux[ConstantHeader.RX_PARAM_1]].isPresent = (pucAux[ConstantHeader.RX_DATA_N0] != 0);
 						break;
-					case (ConstantHeader.PAR_INVERTER_PN_SN_WK_YR):
+					case (PAR_INVERTER_PN_SN_WK_YR):
 						for (ucCounter = 0; ucCounter < INV_PN_LENGTH; ucCounter++)
 							InverterState[pucAux[ConstantHeader.RX_PARAM_1]].PN = InverterState[pucAux[ConstantHeader.RX_PARAM_1]].PN + char.ConvertFromUtf32(pucAux[ConstantHeader.RX_DATA_N0 + ucCounter]);
 
@@ -491,7 +491,7 @@ public class AuroraDeskUpdateComm
 				break;
 				}
 				
-			case (ConstantHeader.SEND_AUR_DESK_BOOT_REVISION):
+			case (SEND_AUR_DESK_BOOT_REVISION):
 				_Key = "";
 				_AuthKey = "";
 				for (ucCounter = 7; ucCounter <= 10; ucCounter++)
@@ -505,11 +505,11 @@ public class AuroraDeskUpdateComm
 				_Boot = pucAux[ConstantHeader.RX_PARAM_0].ToString();
 				break;
 
-			case (ConstantHeader.SEND_AUR_DESK_SEARCH_FOLDER_RESULT):
+			case (SEND_AUR_DESK_SEARCH_FOLDER_RESULT):
 				gucFolderFound = pucAux[ConstantHeader.RX_PARAM_0];
 				break;
 
-			case (ConstantHeader.SEND_AUR_DESK_SEARCH_FILE_RESULT):
+			case (SEND_AUR_DESK_SEARCH_FILE_RESULT):
 				gucFileFound = pucAux[ConstantHeader.RX_PARAM_0];
 				if (gucFileFound == ConstantSearchAndSelect.FILE_FOUND)
 					{
@@ -527,7 +527,7 @@ public class AuroraDeskUpdateComm
 					}
 				break;
 
-			case (ConstantHeader.SEND_AUR_DESK_SEARCH_FOLDER_NAME_RESULT):
+			case (SEND_AUR_DESK_SEARCH_FOLDER_NAME_RESULT):
 				gucFolderFound = pucAux[ConstantHeader.RX_PARAM_0];
 				if (gucFolderFound == ConstantSearchAndSelect.FOLDER_FOUND)
 					{
@@ -547,7 +547,7 @@ public class AuroraDeskUpdateComm
 					}
 				break;
 
-			case (ConstantHeader.SEND_AUR_DESK_FILE_CHUNK):
+			case (SEND_AUR_DESK_FILE_CHUNK):
 				gucFileChunkValid = pucAux[ConstantHeader.RX_PARAM_0];
 				gucDataByteChunk = (byte)(pucAux[ConstantHeader.RX_LEN] - 9);
 				if (gucFileChunkValid != 0)
@@ -559,7 +559,7 @@ public class AuroraDeskUpdateComm
 					}
 				break;
 
-			case (ConstantHeader.SEND_AUR_DESK_DELETE_FILE_RESULT):
+			case (SEND_AUR_DESK_DELETE_FILE_RESULT):
 				gucEraseResult = pucAux[ConstantHeader.RX_PARAM_0];
 				break;
 
@@ -618,7 +618,7 @@ public class AuroraDeskUpdateComm
 
 	//--------- Invio messaggi ------------------
 	public void SendMess(byte ucCmd, byte ucPar0, byte ucPar1, byte ucPar2, byte ucPar3, byte ucLenght, byte[] pucAux) {
-		byte[] pucTxBuffer = new byte[ConstantHeader.TX_BUFF];
+		byte[] pucTxBuffer = new byte[TX_BUFF];
 		pucTxBuffer[0] = ConstantHeader.SOH;
 		pucTxBuffer[ConstantHeader.TX_LEN] = ucLenght;
 		pucTxBuffer[ConstantHeader.TX_CMD] = ucCmd;
@@ -628,19 +628,19 @@ public class AuroraDeskUpdateComm
 		pucTxBuffer[ConstantHeader.TX_PARAM_3] = ucPar3;
 		switch (ucCmd)
 			{
-			case (ConstantHeader.ASK_AUR_DESK_FLASH_DATA_BLOCK):
-			case (ConstantHeader.ASK_AUR_DESK_ERASE_FLASH_SECTOR):
+			case (ASK_AUR_DESK_FLASH_DATA_BLOCK):
+			case (ASK_AUR_DESK_ERASE_FLASH_SECTOR):
 				pucTxBuffer[ConstantHeader.TX_DATA_N3] = pucAux[0];
 				pucTxBuffer[ConstantHeader.TX_DATA_N2] = pucAux[1];
 				pucTxBuffer[ConstantHeader.TX_DATA_N1] = pucAux[2];
 				pucTxBuffer[ConstantHeader.TX_DATA_N0] = pucAux[3];
 				break;
-			case (ConstantHeader.ASK_AUR_DESK_WRITE_FLASH_DATA_CHUNK):
-			case (ConstantHeader.SET_AUR_DESK_SEARCH_FOLDER):
-			case (ConstantHeader.ASK_AUR_DESK_SEARCH_FILE):
-			case (ConstantHeader.ASK_AUR_DESK_FILE_CHUNK):
-			case (ConstantHeader.ASK_AUR_DESK_SEARCH_FOLDER):
-			case (ConstantHeader.ASK_AUR_DESK_DELETE_FILE):
+			case (ASK_AUR_DESK_WRITE_FLASH_DATA_CHUNK):
+			case (SET_AUR_DESK_SEARCH_FOLDER):
+			case (ASK_AUR_DESK_SEARCH_FILE):
+			case (ASK_AUR_DESK_FILE_CHUNK):
+			case (ASK_AUR_DESK_SEARCH_FOLDER):
+			case (ASK_AUR_DESK_DELETE_FILE):
 				for (byte i = 0; i < (ucLenght - 9); i++)
 					pucTxBuffer[ConstantHeader.TX_DATA_N0 + i] = pucAux[i];
 				break;
@@ -722,13 +722,13 @@ public class AuroraDeskUpdateComm
 
 	public bool EnterCalibration()
 	{
-		byte[] pucNullData = new byte[ConstantHeader.TX_BUFF];
+		byte[] pucNullData = new byte[TX_BUFF];
 
 		WaitReplyA();
 		do
 		{
 			Thread.Sleep(50);
-			SendMess(ConstantHeader.SET_AUR_DESK_DATA, ConstantHeader.PAR_AUR_DESK_TFT_DATA, 1, 0x00, 0x00, ConstantHeader.ASK_LENGHT, pucNullData);
+			SendMess(SET_AUR_DESK_DATA, PAR_AUR_DESK_TFT_DATA, 1, 0x00, 0x00, ASK_LENGHT, pucNullData);
 			// ritardo per dare tempo all'inverter di rispondere
 			Thread.Sleep(50);
 			} while (WaitReplyB() == 1);
@@ -739,7 +739,7 @@ public class AuroraDeskUpdateComm
 	public bool TestCommunication() 
 		{
 		bool OpenPort = false;
-		byte[] pucNullData = new byte[ConstantHeader.TX_BUFF];
+		byte[] pucNullData = new byte[TX_BUFF];
 
 		try
 		{
@@ -764,7 +764,7 @@ public class AuroraDeskUpdateComm
 			do
 				{
 				Thread.Sleep(50);
-				SendMess(ConstantHeader.ASK_AUR_DESK_DATA, ConstantHeader.PAR_AUR_DESK_PART_NO, 0x00, 0x00, 0x00, ConstantHeader.ASK_LENGHT, pucNullData);
+				SendMess(ASK_AUR_DESK_DATA, PAR_AUR_DESK_PART_NO, 0x00, 0x00, 0x00, ASK_LENGHT, pucNullData);
 				// ritardo per dare tempo all'inverter di rispondere
 				Thread.Sleep(50);
 				} while (WaitReplyB() == 1);
@@ -775,7 +775,7 @@ public class AuroraDeskUpdateComm
 			do
 				{
 				Thread.Sleep(50);
-				SendMess(ConstantHeader.ASK_AUR_DESK_DATA, ConstantHeader.PAR_AUR_DESK_SERIAL_NO, 0x00, 0x00, 0x00, ConstantHeader.ASK_LENGHT, pucNullData);
+				SendMess(ASK_AUR_DESK_DATA, PAR_AUR_DESK_SERIAL_NO, 0x00, 0x00, 0x00, ASK_LENGHT, pucNullData);
 				// ritardo per dare tempo all'inverter di rispondere
 				Thread.Sleep(50);
 				} while (WaitReplyB() == 1);
@@ -785,7 +785,7 @@ public class AuroraDeskUpdateComm
 			do
 				{
 				Thread.Sleep(50);
-				SendMess(ConstantHeader.ASK_AUR_DESK_DATA, ConstantHeader.PAR_AUR_DESK_WK_YR, 0x00, 0x00, 0x00, ConstantHeader.ASK_LENGHT, pucNullData);
+				SendMess(ASK_AUR_DESK_DATA, PAR_AUR_DESK_WK_YR, 0x00, 0x00, 0x00, ASK_LENGHT, pucNullData);
 				// ritardo per dare tempo all'inverter di rispondere
 				Thread.Sleep(50);
 				} while (WaitReplyB() == 1);
@@ -795,7 +795,7 @@ public class AuroraDeskUpdateComm
 			do
 				{
 				Thread.Sleep(50);
-				SendMess(ConstantHeader.ASK_AUR_DESK_DATA, ConstantHeader.PAR_AUR_DESK_FIRMWARE, 0x00, 0x00, 0x00, ConstantHeader.ASK_LENGHT, pucNullData);
+				SendMess(ASK_AUR_DESK_DATA, PAR_AUR_DESK_FIRMWARE, 0x00, 0x00, 0x00, ASK_LENGHT, pucNullData);
 				// ritardo per dare tempo all'inverter di rispondere
 				Thread.Sleep(50);
 				} while (WaitReplyB() == 1);
@@ -806,7 +806,7 @@ public class AuroraDeskUpdateComm
 			do
 				{
 				Thread.Sleep(50);
-				SendMess(ConstantHeader.ASK_AUR_DESK_BOOT_REVISION, 0x00, 0x00, 0x00, 0x00, ConstantHeader.ASK_LENGHT, pucNullData);
+				SendMess(ASK_AUR_DESK_BOOT_REVISION, 0x00, 0x00, 0x00, 0x00, ASK_LENGHT, pucNullData);
 				// ritardo per dare tempo all'inverter di rispondere
 				Thread.Sleep(50);
 				} while (WaitReplyB() == 1);
@@ -823,7 +823,7 @@ public class AuroraDeskUpdateComm
 		}
 
 	private bool TestPort(string portName, int speed) {
-		byte[] pucNullData = new byte[ConstantHeader.TX_BUFF];
+		byte[] pucNullData = new byte[TX_BUFF];
 		try
 			{
 			serialPort1.PortName=portName;
@@ -834,7 +834,7 @@ public class AuroraDeskUpdateComm
 			do
 				{
 				Thread.Sleep(50);
-				SendMess(ConstantHeader.ASK_AUR_DESK_DATA, ConstantHeader.PAR_AUR_DESK_PART_NO, 0x00, 0x00, 0x00, ConstantHeader.ASK_LENGHT, pucNullData);
+				SendMess(ASK_AUR_DESK_DATA, PAR_AUR_DESK_PART_NO, 0x00, 0x00, 0x00, ASK_LENGHT, pucNullData);
 				// ritardo per dare tempo all'inverter di rispondere
 				Thread.Sleep(50);
 				} while (WaitReplyB() == 1);

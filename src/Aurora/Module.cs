@@ -1,5 +1,6 @@
 using System;
 using RenviLin;
+using Registry = RenviLin.Registry;
 using System.Windows.Forms;
 using Dictonary;
 

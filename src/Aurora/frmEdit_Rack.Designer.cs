@@ -1822,6 +1822,17 @@ namespace Aurora
 			AddPoint(x, y, ref pltPower);
 		}
 		
+		public void AddPoint(double x, double y, int comb, int input)
+		{
+			if (input == -1) {
+				SetRange3(y);
+				AddPoint(x, y, ref pltPower);
+			} else {
+				SetRange2(y);
+				AddPoint(x, y, ref pltIrradiation[comb, input]);
+			}
+		}
+		
 		void SetRange2(double y)
 		{
 			if (yAxis2.Range.Maximum < y) {

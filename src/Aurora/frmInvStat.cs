@@ -641,7 +641,7 @@ namespace Aurora
 
             // These two types label the second temperature with lblTempTB. The file read accepts
             // either name.
-            if (((Inverter)cmbInverter.SelectedItem).Type == Inverter.enType.Boostrap || ((Inverter)cmbInverter.SelectedItem).Type == Inverter.enType.Raco)
+            if (((Inverter)cmbInverter.SelectedItem).Type == 3 || ((Inverter)cmbInverter.SelectedItem).Type == 5)
             {
                 chkMeasurement12.Text = rm.GetString("lblTempTB");
             }

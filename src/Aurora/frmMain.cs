@@ -600,7 +600,7 @@ namespace Aurora
             // 日本語ToolStripMenuItem
             // 
             this.日本語ToolStripMenuItem.Image = global::Aurora.Properties.Resources.jp;
-            this.日本語ToolStripMenuItem.Name = "日本語ToolStripMenuItem";
+            this.日本語ToolStripMenuItem.Name = "mnuLanguage_ja";
             this.日本語ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.日本語ToolStripMenuItem.Tag = "ja";
             this.日本語ToolStripMenuItem.Text = "日本語";
@@ -4907,7 +4907,7 @@ namespace Aurora
                 {
                     if (email.Enabled)
                     {
-                        if (email.MailSendType == MailSendTypes.Daily)
+                        if (email.MailSendType == SendTypes.Time)
                         {
                             DateTime time = DateTime.Now;
                             if (time.Hour == email.Time.Hour)
@@ -5012,7 +5012,7 @@ namespace Aurora
             {
                 try
                 {
-                    while (((log.SendType == SendTypes.StartToEnd && CheckDayIn(DateTime.Now, log.StartTime, log.EndTime)) || log.SendType == SendTypes.SystemOff && shared.inverters.SystemOn) && !stopMonitor && log.Enabled)
+                    while (((log.SendType == SendTypes.Time && CheckDayIn(DateTime.Now, log.StartTime, log.EndTime)) || log.SendType == SendTypes.SystemOff && shared.inverters.SystemOn) && !stopMonitor && log.Enabled)
                     {
                         log.Save();
                         Thread.Sleep(snooze);

@@ -298,7 +298,7 @@ namespace Aurora
                     grd.Rows[i].Cells["colPower" + suffix].Value = "-";
 
 				}
-				else if (shared.inverters[index].CommStatus == Inverter.CommStatuses.St_Invalid) //se non ho ancora tentato la comm con l'inverter
+				else if (shared.inverters[index].CommStatus == Inverter.CommStatuses.St_Wait) //se non ho ancora tentato la comm con l'inverter
 				{
                     grd.Rows[i].Cells["colImage" + suffix].Tag = NO_BLINK; //non fa blink
 					grd.Rows[i].Cells["colImage" + suffix].Value = imlLeds.Images["OFF"];

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using RenviLin;
+using Registry = RenviLin.Registry;
 using System.IO;
 using System.Resources;
 using System.Reflection;

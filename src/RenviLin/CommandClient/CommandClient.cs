@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Net.Sockets;
+using System.Threading;
 
 namespace RenviLin.CommandClient
 {
@@ -70,4 +72,172 @@ namespace RenviLin.CommandClient
     /// <param name="e"></param>
     public delegate void CommandReceivedEventHandler(object sender, CommandEventArgs e);
     #endregion
+
+    /// <summary>
+    /// TCP client of the inverter gateway. Request frames go out as they are; the reply stream is
+    /// cut into 8-byte frames, one CommandReceived each. Events are raised through the
+    /// synchronization context of the thread that created the client (the UI thread), if it has one.
+    /// </summary>
+    public class CMDClient
+    {
+        private const int FrameLength = 8;
+        private const int ConnectTimeout = 5000;
+
+        private readonly SynchronizationContext context;
+        private TcpClient tcp;
+        private NetworkStream stream;
+        private volatile bool connected;
+        private volatile bool disconnecting;
+
+        public event ConnectingSuccessedEventHandler ConnectingSuccessed;
+        public event ConnectingFailedEventHandler ConnectingFailed;
+        public event DisconnectedEventHandler DisconnectedFromServer;
+        public event CommandReceivedEventHandler CommandReceived;
+
+        public CMDClient(string host, int port)
+        {
+            Host_Configured = host;
+            Port_Configured = port;
+            context = SynchronizationContext.Current;
+        }
+
+        public string Host_Configured { get; private set; }
+
+        public int Port_Configured { get; private set; }
+
+        public bool Connected
+        {
+            get { return connected; }
+        }
+
+        /// <summary>
+        /// Connects on a background thread and ends in ConnectingSuccessed or, after at most
+        /// ConnectTimeout ms, ConnectingFailed.
+        /// </summary>
+        public void ConnectToServer()
+        {
+            Thread t = new Thread(Connect);
+            t.IsBackground = true;
+            t.Start();
+        }
+
+        public bool Disconnect()
+        {
+            disconnecting = true;
+            connected = false;
+            if (tcp != null)
+            {
+                tcp.Close();
+            }
+            return true;
+        }
+
+        public void SendCommand(Command command)
+        {
+            stream.Write(command.Buffer, 0, command.Buffer.Length);
+        }
+
+        private void Connect()
+        {
+            TcpClient c = new TcpClient();
+            try
+            {
+                IAsyncResult ar = c.BeginConnect(Host_Configured, Port_Configured, null, null);
+                if (!ar.AsyncWaitHandle.WaitOne(ConnectTimeout))
+                {
+                    throw new TimeoutException();
+                }
+                c.EndConnect(ar);
+            }
+            catch
+            {
+                c.Close();
+                Raise(delegate { if (ConnectingFailed != null) ConnectingFailed(this, EventArgs.Empty); });
+                return;
+            }
+            tcp = c;
+            stream = c.GetStream();
+            disconnecting = false;
+            connected = true;
+            Raise(delegate { if (ConnectingSuccessed != null) ConnectingSuccessed(this, EventArgs.Empty); });
+            Receive();
+        }
+
+        private void Receive()
+        {
+            List<byte> rxBuffer = new List<byte>();
+            byte[] b = new byte[256];
+            try
+            {
+                int n;
+                while ((n = stream.Read(b, 0, b.Length)) > 0)
+                {
+                    for (int i = 0; i < n; i++)
+                    {
+                        rxBuffer.Add(b[i]);
+                    }
+                    while (rxBuffer.Count >= FrameLength)
+                    {
+                        CommandEventArgs e = new CommandEventArgs(rxBuffer.GetRange(0, FrameLength).ToArray());
+                        rxBuffer.RemoveRange(0, FrameLength);
+                        Raise(delegate { if (CommandReceived != null) CommandReceived(this, e); });
+                    }
+                }
+            }
+            catch
+            {
+            }
+            connected = false;
+            if (!disconnecting)
+            {
+                tcp.Close();
+                Raise(delegate { if (DisconnectedFromServer != null) DisconnectedFromServer(this, EventArgs.Empty); });
+            }
+        }
+
+        private void Raise(SendOrPostCallback call)
+        {
+            if (context != null)
+            {
+                context.Post(call, null);
+            }
+            else
+            {
+                call(null);
+            }
+        }
+    }
+
+    /// <summary>
+    /// One request frame as it goes to the gateway.
+    /// </summary>
+    public class Command
+    {
+        public Command(byte[] buffer)
+        {
+            Buffer = buffer;
+        }
+
+        public byte[] Buffer { get; private set; }
+    }
+
+    /// <summary>
+    /// One reply frame received from the gateway.
+    /// </summary>
+    public class CommandEventArgs : EventArgs
+    {
+        public CommandEventArgs(byte[] buffer)
+        {
+            Buffer = buffer;
+        }
+
+        public byte[] Buffer { get; private set; }
+    }
+
+    /// <summary>
+    /// Argument of ServerDisconnectedEventHandler.
+    /// </summary>
+    public class ServerEventArgs : EventArgs
+    {
+    }
 }

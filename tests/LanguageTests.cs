@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Resources;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Aurora.Tests
+{
+    /// <summary>Every key the sources ask the "Aurora.language" resources for is present.</summary>
+    public class LanguageTests
+    {
+        [Fact]
+        public void EveryKeyTheCodeAsksForIsInLanguageResources()
+        {
+            DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(typeof(LanguageTests).Assembly.Location));
+            while (!File.Exists(Path.Combine(dir.FullName, "src", "Aurora.csproj"))) dir = dir.Parent;
+
+            // Literal keys, and the keys handed over in variables (status texts, SetString).
+            HashSet<string> keys = new HashSet<string>();
+            foreach (string file in Directory.GetFiles(Path.Combine(dir.FullName, "src"), "*.cs", SearchOption.AllDirectories))
+            {
+                string code = File.ReadAllText(file);
+                foreach (Match m in Regex.Matches(code, "rm\\.GetString\\(\"([^\"]+)\"\\)")) keys.Add(m.Groups[1].Value);
+                foreach (Match m in Regex.Matches(code, "\"((?:MSG|ADL_MSG|ADU_MSG|STATUS)_\\w+)\"")) keys.Add(m.Groups[1].Value);
+            }
+            // Keys built from parts: frmAuroraDeskUpdate.InitMsg, Inverter's state bytes, the alarm codes of sharedData.GetAlarmCode.
+            for (int i = 1; i <= 42; i++) keys.Add("ADU_MSG_" + i);
+            for (int i = 0; i <= 255; i++) { keys.Add("GlobalState_" + i); keys.Add("InverterState_" + i); }
+            for (int i = 1; i <= 64; i++) keys.Add("Alarm_" + i);
+
+            ResourceManager rm = new ResourceManager("Aurora.language", typeof(RenviLin.frmRange).Assembly);
+            List<string> missing = keys.Where(k => rm.GetString(k) == null).OrderBy(k => k).ToList();
+            Assert.Empty(missing);
+        }
+    }
+}
