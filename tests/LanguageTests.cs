@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -13,7 +14,7 @@ namespace Aurora.Tests
         [Fact]
         public void EveryKeyTheCodeAsksForIsInLanguageResources()
         {
-            DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(typeof(LanguageTests).Assembly.Location));
+            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "src", "Aurora.csproj"))) dir = dir.Parent;
 
             // Literal keys, and the keys handed over in variables (status texts, SetString).
@@ -31,7 +32,7 @@ namespace Aurora.Tests
 
             ResourceManager rm = new ResourceManager("Aurora.language", typeof(RenviLin.frmRange).Assembly);
             List<string> missing = keys.Where(k => rm.GetString(k) == null).OrderBy(k => k).ToList();
-            Assert.Empty(missing);
+            Assert.True(missing.Count == 0, "missing: " + string.Join(", ", missing));
         }
     }
 }

@@ -78,8 +78,6 @@ namespace Aurora
             txtValue.TextAlign = HorizontalAlignment.Center;
             //Input_Box2
             this.AcceptButton = cmdOk;
-            this.AutoScaleDimensions = new SizeF(6.0f, 13.0f);
-            this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
             this.CancelButton = cmdCancel;
             this.ClientSize = new Size(228, 108);

@@ -109,7 +109,7 @@ namespace Aurora
             this.MinimizeBox = false;
             this.Name = "frmAuroraDeskFiles";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Files";
             this.ResumeLayout(false);
         }

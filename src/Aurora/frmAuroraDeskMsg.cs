@@ -137,7 +137,7 @@ namespace Aurora
             this.MinimizeBox = false;
             this.Name = "frmAuroraDeskMsg";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Web Update";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -120,7 +120,7 @@ namespace Aurora
             this.MinimizeBox = false;
             this.Name = "frmAuroraDeskRev";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Change Revision";
             this.ResumeLayout(false);
         }

@@ -163,7 +163,7 @@ namespace Aurora
             this.MinimizeBox = false;
             this.Name = "frmAuroraDeskWebApp";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Web Update";
             this.ResumeLayout(false);
         }

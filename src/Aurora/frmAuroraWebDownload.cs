@@ -108,7 +108,7 @@ namespace Aurora
             this.MinimizeBox = false;
             this.Name = "frmAuroraWebDownload";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Download";
             this.Load += new System.EventHandler(this.frmAuroraWebDownload_Load);
             this.ResumeLayout(false);

@@ -140,7 +140,7 @@ namespace Aurora
             this.MinimizeBox = false;
             this.Name = "frmBluetooth";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Bluetooth";
             this.ResumeLayout(false);
         }

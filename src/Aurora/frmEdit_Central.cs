@@ -214,6 +214,7 @@ namespace Aurora
 			this.txtOutPower.Name = "txtOutPower";
 			this.txtOutPower.ReadOnly = true;
 			this.txtOutPower.Size = new System.Drawing.Size(396, 23);
+			this.txtOutPower.TabStop = false;
 			this.txtOutPower.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			// 
 			// mtrPower
@@ -269,11 +270,10 @@ namespace Aurora
 			// 
 			// txtToday
 			// 
+			this.txtToday.AutoSize = true;
 			this.txtToday.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-			this.txtToday.Location = new System.Drawing.Point(95, 38);
+			this.txtToday.Location = new System.Drawing.Point(105, 38);
 			this.txtToday.Name = "txtToday";
-			this.txtToday.Size = new System.Drawing.Size(90, 13);
-			this.txtToday.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// lblLifetime
 			// 
@@ -285,11 +285,10 @@ namespace Aurora
 			// 
 			// txtLifetime
 			// 
+			this.txtLifetime.AutoSize = true;
 			this.txtLifetime.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-			this.txtLifetime.Location = new System.Drawing.Point(95, 57);
+			this.txtLifetime.Location = new System.Drawing.Point(105, 57);
 			this.txtLifetime.Name = "txtLifetime";
-			this.txtLifetime.Size = new System.Drawing.Size(90, 13);
-			this.txtLifetime.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// lblMaxDailyPower
 			// 
@@ -301,11 +300,10 @@ namespace Aurora
 			// 
 			// txtMaxDailyPower
 			// 
+			this.txtMaxDailyPower.AutoSize = true;
 			this.txtMaxDailyPower.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-			this.txtMaxDailyPower.Location = new System.Drawing.Point(95, 76);
+			this.txtMaxDailyPower.Location = new System.Drawing.Point(105, 76);
 			this.txtMaxDailyPower.Name = "txtMaxDailyPower";
-			this.txtMaxDailyPower.Size = new System.Drawing.Size(90, 13);
-			this.txtMaxDailyPower.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// grpStatus
 			// 
@@ -334,24 +332,24 @@ namespace Aurora
 			// 
 			// lblStatus
 			// 
+			this.lblStatus.AutoSize = true;
 			this.lblStatus.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
 			this.lblStatus.Location = new System.Drawing.Point(15, 38);
 			this.lblStatus.Name = "lblStatus";
-			this.lblStatus.Size = new System.Drawing.Size(170, 13);
 			// 
 			// lblInverter
 			// 
+			this.lblInverter.AutoSize = true;
 			this.lblInverter.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
 			this.lblInverter.Location = new System.Drawing.Point(15, 57);
 			this.lblInverter.Name = "lblInverter";
-			this.lblInverter.Size = new System.Drawing.Size(170, 13);
 			// 
 			// lblAlarm
 			// 
+			this.lblAlarm.AutoSize = true;
 			this.lblAlarm.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
 			this.lblAlarm.Location = new System.Drawing.Point(15, 76);
 			this.lblAlarm.Name = "lblAlarm";
-			this.lblAlarm.Size = new System.Drawing.Size(170, 13);
 			// 
 			// grpTemperature
 			// 
@@ -391,11 +389,10 @@ namespace Aurora
 			// 
 			// lblTempSup
 			// 
+			this.lblTempSup.AutoSize = true;
 			this.lblTempSup.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-			this.lblTempSup.Location = new System.Drawing.Point(95, 38);
+			this.lblTempSup.Location = new System.Drawing.Point(105, 38);
 			this.lblTempSup.Name = "lblTempSup";
-			this.lblTempSup.Size = new System.Drawing.Size(90, 13);
-			this.lblTempSup.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// lblTempAlimT
 			// 
@@ -407,11 +404,10 @@ namespace Aurora
 			// 
 			// lblTempAlim
 			// 
+			this.lblTempAlim.AutoSize = true;
 			this.lblTempAlim.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-			this.lblTempAlim.Location = new System.Drawing.Point(95, 57);
+			this.lblTempAlim.Location = new System.Drawing.Point(105, 57);
 			this.lblTempAlim.Name = "lblTempAlim";
-			this.lblTempAlim.Size = new System.Drawing.Size(90, 13);
-			this.lblTempAlim.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// lblTempHeatSinkT
 			// 
@@ -423,11 +419,10 @@ namespace Aurora
 			// 
 			// lblTempHeatSink
 			// 
+			this.lblTempHeatSink.AutoSize = true;
 			this.lblTempHeatSink.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-			this.lblTempHeatSink.Location = new System.Drawing.Point(95, 76);
+			this.lblTempHeatSink.Location = new System.Drawing.Point(105, 76);
 			this.lblTempHeatSink.Name = "lblTempHeatSink";
-			this.lblTempHeatSink.Size = new System.Drawing.Size(90, 13);
-			this.lblTempHeatSink.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// grpGrid
 			// 
@@ -467,11 +462,10 @@ namespace Aurora
 			// 
 			// lblGridVoltage
 			// 
+			this.lblGridVoltage.AutoSize = true;
 			this.lblGridVoltage.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-			this.lblGridVoltage.Location = new System.Drawing.Point(95, 38);
+			this.lblGridVoltage.Location = new System.Drawing.Point(105, 38);
 			this.lblGridVoltage.Name = "lblGridVoltage";
-			this.lblGridVoltage.Size = new System.Drawing.Size(90, 13);
-			this.lblGridVoltage.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// lblGridCurrentT
 			// 
@@ -483,11 +477,10 @@ namespace Aurora
 			// 
 			// lblGridCurrent
 			// 
+			this.lblGridCurrent.AutoSize = true;
 			this.lblGridCurrent.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-			this.lblGridCurrent.Location = new System.Drawing.Point(95, 57);
+			this.lblGridCurrent.Location = new System.Drawing.Point(105, 57);
 			this.lblGridCurrent.Name = "lblGridCurrent";
-			this.lblGridCurrent.Size = new System.Drawing.Size(90, 13);
-			this.lblGridCurrent.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// lblGridFreqT
 			// 
@@ -499,11 +492,10 @@ namespace Aurora
 			// 
 			// lblGridFreq
 			// 
+			this.lblGridFreq.AutoSize = true;
 			this.lblGridFreq.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-			this.lblGridFreq.Location = new System.Drawing.Point(95, 76);
+			this.lblGridFreq.Location = new System.Drawing.Point(105, 76);
 			this.lblGridFreq.Name = "lblGridFreq";
-			this.lblGridFreq.Size = new System.Drawing.Size(90, 13);
-			this.lblGridFreq.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// grpPVArray1
 			// 
@@ -543,11 +535,10 @@ namespace Aurora
 			// 
 			// lblPVA1Voltage
 			// 
+			this.lblPVA1Voltage.AutoSize = true;
 			this.lblPVA1Voltage.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-			this.lblPVA1Voltage.Location = new System.Drawing.Point(95, 38);
+			this.lblPVA1Voltage.Location = new System.Drawing.Point(105, 38);
 			this.lblPVA1Voltage.Name = "lblPVA1Voltage";
-			this.lblPVA1Voltage.Size = new System.Drawing.Size(90, 13);
-			this.lblPVA1Voltage.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// lblPVA1CurrentT
 			// 
@@ -559,11 +550,10 @@ namespace Aurora
 			// 
 			// lblPVA1Current
 			// 
+			this.lblPVA1Current.AutoSize = true;
 			this.lblPVA1Current.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-			this.lblPVA1Current.Location = new System.Drawing.Point(95, 57);
+			this.lblPVA1Current.Location = new System.Drawing.Point(105, 57);
 			this.lblPVA1Current.Name = "lblPVA1Current";
-			this.lblPVA1Current.Size = new System.Drawing.Size(90, 13);
-			this.lblPVA1Current.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// lblPVA1PowerT
 			// 
@@ -575,11 +565,10 @@ namespace Aurora
 			// 
 			// lblPVA1Power
 			// 
+			this.lblPVA1Power.AutoSize = true;
 			this.lblPVA1Power.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-			this.lblPVA1Power.Location = new System.Drawing.Point(95, 76);
+			this.lblPVA1Power.Location = new System.Drawing.Point(105, 76);
 			this.lblPVA1Power.Name = "lblPVA1Power";
-			this.lblPVA1Power.Size = new System.Drawing.Size(90, 13);
-			this.lblPVA1Power.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// grpInfo
 			// 
@@ -623,10 +612,10 @@ namespace Aurora
 			// 
 			// lblInfoSN
 			// 
+			this.lblInfoSN.AutoSize = true;
 			this.lblInfoSN.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
 			this.lblInfoSN.Location = new System.Drawing.Point(110, 38);
 			this.lblInfoSN.Name = "lblInfoSN";
-			this.lblInfoSN.Size = new System.Drawing.Size(170, 13);
 			// 
 			// lblInfoPNT
 			// 
@@ -638,10 +627,10 @@ namespace Aurora
 			// 
 			// lblInfoPN
 			// 
+			this.lblInfoPN.AutoSize = true;
 			this.lblInfoPN.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
 			this.lblInfoPN.Location = new System.Drawing.Point(110, 57);
 			this.lblInfoPN.Name = "lblInfoPN";
-			this.lblInfoPN.Size = new System.Drawing.Size(170, 13);
 			// 
 			// lblInfoModelT
 			// 
@@ -653,10 +642,10 @@ namespace Aurora
 			// 
 			// lblInfoModel
 			// 
+			this.lblInfoModel.AutoSize = true;
 			this.lblInfoModel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
 			this.lblInfoModel.Location = new System.Drawing.Point(110, 76);
 			this.lblInfoModel.Name = "lblInfoModel";
-			this.lblInfoModel.Size = new System.Drawing.Size(170, 13);
 			// 
 			// lblRackT
 			// 
@@ -668,10 +657,10 @@ namespace Aurora
 			// 
 			// lblRack
 			// 
+			this.lblRack.AutoSize = true;
 			this.lblRack.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
 			this.lblRack.Location = new System.Drawing.Point(290, 95);
 			this.lblRack.Name = "lblRack";
-			this.lblRack.Size = new System.Drawing.Size(140, 13);
 			// 
 			// chkMaster
 			// 

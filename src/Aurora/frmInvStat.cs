@@ -771,6 +771,9 @@ namespace Aurora
             this.stsStatus.AutoSize = false;
             this.stsStatus.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.stsStatus.GripMargin = new System.Windows.Forms.Padding(0);
+            this.stsStatus.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.lblStatus,
+            this.pgbProgress});
             this.stsStatus.Location = new System.Drawing.Point(0, 485);
             this.stsStatus.Name = "stsStatus";
             this.stsStatus.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;

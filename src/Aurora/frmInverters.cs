@@ -349,7 +349,8 @@ namespace Aurora
         /// <summary>
         /// Called by Interprete for a system serial number reply: the module at address joins the
         /// rack with that serial number, and the rack entry is added the first time it is seen.
-        /// Racks get address 0, which no module answers on.
+        /// Racks are not polled; they get address 0, outside the scan range, so FindInverter never
+        /// finds one in place of a module.
         /// </summary>
         public void NewCentral(byte address, string SN)
         {

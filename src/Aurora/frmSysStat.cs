@@ -185,7 +185,7 @@ namespace Aurora {
 									// seleziono il tipo di misura
 									switch(buffer){
 										case "mnuPower":	// potenza AC in uscita
-											if(chkMeasurement1.Checked){
+											if(chkMeasurement2.Checked){
 												// salto altre 2 righe
 												readStream.ReadLine();readStream.ReadLine();
 												// Dropping LF leaves CR as the only record
@@ -197,7 +197,7 @@ namespace Aurora {
 											}
 											break;
 										case "mnuPowerIn":	// potenza nominale in ingresso
-											if(chkMeasurement2.Checked){
+											if(chkMeasurement1.Checked){
 												// salto altre 2 righe
 												readStream.ReadLine();readStream.ReadLine();
 												PP.Append(readStream.ReadToEnd().Replace("\n",""));

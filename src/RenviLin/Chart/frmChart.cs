@@ -330,6 +330,7 @@ namespace RenviLin.Chart
                     try
                     {
                         file = new System.IO.StreamWriter(saveFileDialog1.FileName, false, enc);
+                        file.NewLine = "\r\n";
                         // Only the currently selected plot is exported.
                         double[] x = this.myPlots[this.newPlot].GetXData();
                         double[] y = this.myPlots[this.newPlot].GetYData();
@@ -388,6 +389,7 @@ namespace RenviLin.Chart
                         data = line.Split('\r');
 
                         file = new System.IO.StreamWriter(saveFileDialog1.FileName, false, enc);
+                        file.NewLine = "\r\n";
                         file.WriteLine("{3}{0}{1}[{2}]", separation, this.GetTitle(), this.myUnits[this.newPlot], rm.GetString("grpDate"));
 
                         // Times are converted from axis numbers to DateTime text. The value column
@@ -917,9 +919,9 @@ namespace RenviLin.Chart
             string title = "";
             try
             {
-                // GetString returns null for an unknown key rather than throwing. The fallback
-                // runs only when the lookup throws, for example on a null title.
-                title = rm.GetString(this.myTitles[index]);
+                // GetString returns null for an unknown key, such as a composite title, which
+                // then goes through the fallback.
+                title = rm.GetString(this.myTitles[index]) ?? this.GetAlternateTitle(index);
             }
             catch
             {
