@@ -25,12 +25,14 @@ namespace Aurora.Tests
                 foreach (Match m in Regex.Matches(code, "rm\\.GetString\\(\"([^\"]+)\"\\)")) keys.Add(m.Groups[1].Value);
                 foreach (Match m in Regex.Matches(code, "\"((?:MSG|ADL_MSG|ADU_MSG|STATUS)_\\w+)\"")) keys.Add(m.Groups[1].Value);
             }
-            // Keys built from parts: frmAuroraDeskUpdate.InitMsg, Inverter's state bytes, the alarm codes of sharedData.GetAlarmCode.
+            // Keys built from parts: frmAuroraDeskUpdate.InitMsg, frmEdit's grounding, Inverter's state bytes, the alarm codes of sharedData.GetAlarmCode.
             for (int i = 1; i <= 42; i++) keys.Add("ADU_MSG_" + i);
+            keys.Add("frmEdit_Grounding_0"); keys.Add("frmEdit_Grounding_1");
             for (int i = 0; i <= 255; i++) { keys.Add("GlobalState_" + i); keys.Add("InverterState_" + i); }
-            for (int i = 1; i <= 64; i++) keys.Add("Alarm_" + i);
+            sharedData shared = new sharedData();
+            for (int i = 1; i <= 255; i++) if (shared.GetAlarmCode((byte)i) != "---") keys.Add("Alarm_" + i);
 
-            ResourceManager rm = new ResourceManager("Aurora.language", typeof(RenviLin.frmRange).Assembly);
+            ResourceManager rm = new ResourceManager("Aurora.language", typeof(sharedData).Assembly);
             List<string> missing = keys.Where(k => rm.GetString(k) == null).OrderBy(k => k).ToList();
             Assert.True(missing.Count == 0, "missing: " + string.Join(", ", missing));
         }

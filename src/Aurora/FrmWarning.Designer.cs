@@ -363,7 +363,7 @@ namespace Aurora
             this.optType2.FlatAppearance.BorderColor = System.Drawing.Color.Silver;
             this.optType2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.optType2.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.optType2.ImageKey = "Warnings";
+            this.optType2.ImageIndex = 1;
             this.optType2.ImageList = this.imageList2;
             this.optType2.Location = new System.Drawing.Point(340, 39);
             this.optType2.Name = "optType2";
@@ -385,7 +385,7 @@ namespace Aurora
             this.optType1.FlatAppearance.BorderColor = System.Drawing.Color.Silver;
             this.optType1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.optType1.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.optType1.ImageKey = "Alarms";
+            this.optType1.ImageIndex = 0;
             this.optType1.ImageList = this.imageList2;
             this.optType1.Location = new System.Drawing.Point(340, 15);
             this.optType1.Name = "optType1";

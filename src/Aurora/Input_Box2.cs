@@ -81,7 +81,6 @@ namespace Aurora
             this.BackColor = Color.White;
             this.CancelButton = cmdCancel;
             this.ClientSize = new Size(228, 108);
-            this.ControlBox = false;
             this.Controls.Add(cmdOk);
             this.Controls.Add(cmdCancel);
             this.Controls.Add(grpBox);

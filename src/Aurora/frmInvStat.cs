@@ -261,6 +261,8 @@ namespace Aurora
             // Lets the status text repaint before the synchronous file loop blocks the UI thread.
             Application.DoEvents();
 
+            // Dated folder names sort in date order, so the histogram's last record is the latest.
+            Array.Sort(dirs, (a, b) => string.CompareOrdinal(a.Name, b.Name));
             //The for loop using for the reading of values in all of the text files
             for (x = 0; x < dirs.Length; x++)
             {

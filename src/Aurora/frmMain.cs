@@ -1428,8 +1428,8 @@ namespace Aurora
         }
 
         /// <summary>
-        /// TCP replies reach AnalyzeRxMessage as whole buffers, without the 8-byte framing of the
-        /// serial path. Each buffer must therefore start with one complete reply.
+        /// TCP replies reach AnalyzeRxMessage one 8-byte frame at a time, cut by the client the way
+        /// the serial path cuts them.
         /// </summary>
         void client_CommandReceived(object sender, CommandEventArgs e)
         {

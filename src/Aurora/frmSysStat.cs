@@ -150,6 +150,8 @@ namespace Aurora {
 			// Lets the status text repaint before the blocking file scan.
 			Application.DoEvents();
 
+			// Dated folder names sort in date order, so the histogram's last record is the latest.
+			Array.Sort(YearDir, (a, b) => string.CompareOrdinal(a.Name, b.Name));
 			for(iF=0; iF<YearDir.Length; iF++)
 			{
 				try

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace RenviLin.CommandClient
 {
@@ -75,15 +76,15 @@ namespace RenviLin.CommandClient
 
     /// <summary>
     /// TCP client of the inverter gateway. Request frames go out as they are; the reply stream is
-    /// cut into 8-byte frames, one CommandReceived each. Events are raised through the
-    /// synchronization context of the thread that created the client (the UI thread), if it has one.
+    /// cut into 8-byte frames, one CommandReceived each. A client created on the UI thread raises
+    /// its events there, in order; otherwise they come on the connect/receive thread.
     /// </summary>
     public class CMDClient
     {
         private const int FrameLength = 8;
         private const int ConnectTimeout = 5000;
 
-        private readonly SynchronizationContext context;
+        private readonly WindowsFormsSynchronizationContext context;
         private TcpClient tcp;
         private NetworkStream stream;
         private volatile bool connected;
@@ -98,7 +99,7 @@ namespace RenviLin.CommandClient
         {
             Host_Configured = host;
             Port_Configured = port;
-            context = SynchronizationContext.Current;
+            context = SynchronizationContext.Current as WindowsFormsSynchronizationContext;
         }
 
         public string Host_Configured { get; private set; }
