@@ -259,12 +259,12 @@ namespace Aurora
             this.shared = shared;
 
             string address = inverter.Address.ToString();
-            LoadChart(RenviLin.Chart.Chart.chartsPath + @"\P" + address + ".tmp", pltPower);
-            LoadChart(RenviLin.Chart.Chart.chartsPath + @"\PVA1V" + address + ".tmp", pltPV1Voltage);
-            LoadChart(RenviLin.Chart.Chart.chartsPath + @"\PVA1P" + address + ".tmp", pltPV1Power);
-            LoadChart(RenviLin.Chart.Chart.chartsPath + @"\PVA2V" + address + ".tmp", pltPV2Voltage);
-            LoadChart(RenviLin.Chart.Chart.chartsPath + @"\PVA2P" + address + ".tmp", pltPV2Power);
-            LoadChart(RenviLin.Chart.Chart.chartsPath + @"\WGF" + address + ".tmp", pltWGF);
+            frmEdit_Rack.LoadChart(RenviLin.Chart.Chart.chartsPath + @"\P" + address + ".tmp", pltPower);
+            frmEdit_Rack.LoadChart(RenviLin.Chart.Chart.chartsPath + @"\PVA1V" + address + ".tmp", pltPV1Voltage);
+            frmEdit_Rack.LoadChart(RenviLin.Chart.Chart.chartsPath + @"\PVA1P" + address + ".tmp", pltPV1Power);
+            frmEdit_Rack.LoadChart(RenviLin.Chart.Chart.chartsPath + @"\PVA2V" + address + ".tmp", pltPV2Voltage);
+            frmEdit_Rack.LoadChart(RenviLin.Chart.Chart.chartsPath + @"\PVA2P" + address + ".tmp", pltPV2Power);
+            frmEdit_Rack.LoadChart(RenviLin.Chart.Chart.chartsPath + @"\WGF" + address + ".tmp", pltWGF);
         }
 
         public int Index
@@ -674,55 +674,6 @@ namespace Aurora
             pltPV2Power.ClearData();
             pltWGF.ClearData();
             SetXAxis();
-        }
-
-        void LoadChart(string fileName, ScatterPlot myPlot)
-        {
-            try
-            {
-                myPlot.ClearData();
-
-                if (File.Exists(fileName))
-                {
-                    StreamReader sr = new StreamReader(fileName, Encoding.UTF8);
-
-                    sr.ReadLine(); // version
-                    myPlot.LineColor = Color.FromArgb(int.Parse(sr.ReadLine())); // traceColor
-                    sr.ReadLine(); // traceDimension
-                    sr.ReadLine(); // pointDimension
-                    sr.ReadLine(); // number of labels;
-
-                    string ss = sr.ReadToEnd().Replace("\n", "");
-                    sr.Close();
-
-                    string[] ss1 = ss.Split('\r');
-                    double[] X = new double[ss1.Length - 1];
-                    double[] Y = new double[ss1.Length - 1];
-
-                    double maxY = myPlot.YAxis.Range.Maximum;
-
-                    for (int i = 0; i < ss1.Length - 1; i++)
-                    {
-                        X[i] = double.Parse(ss1[i].Split(';')[0]);
-                        Y[i] = double.Parse(ss1[i].Split(';')[1]);
-
-                        if (Double.IsNaN(Y[i]))
-                        {
-                            if (i == 0)
-                                Y[i] = 0;
-                            else
-                                Y[i] = Y[i - 1];
-                        }
-
-                        if (Y[i] > maxY)
-                            maxY = Y[i];
-                    }
-
-                    myPlot.YAxis.Range = new Range(0, maxY);
-                    myPlot.PlotXYAppend(X, Y);
-                }
-            }
-            catch { }
         }
 
         public void LoadLanguage()

@@ -935,10 +935,10 @@ namespace Aurora
 			shared = mainShared;
 			
 			string address = myInverter.Address.ToString();
-			LoadChart(RenviLin.Chart.Chart.chartsPath + @"\P" + address + ".tmp", pltPower);
-			LoadChart(RenviLin.Chart.Chart.chartsPath + @"\E" + address + ".tmp", pltEnergy);
-			LoadChart(RenviLin.Chart.Chart.chartsPath + @"\PVA1V" + address + ".tmp", pltPV1Voltage);
-			LoadChart(RenviLin.Chart.Chart.chartsPath + @"\PVA1P" + address + ".tmp", pltPV1Power);
+			frmEdit_Rack.LoadChart(RenviLin.Chart.Chart.chartsPath + @"\P" + address + ".tmp", pltPower);
+			frmEdit_Rack.LoadChart(RenviLin.Chart.Chart.chartsPath + @"\E" + address + ".tmp", pltEnergy);
+			frmEdit_Rack.LoadChart(RenviLin.Chart.Chart.chartsPath + @"\PVA1V" + address + ".tmp", pltPV1Voltage);
+			frmEdit_Rack.LoadChart(RenviLin.Chart.Chart.chartsPath + @"\PVA1P" + address + ".tmp", pltPV1Power);
 		}
 		
 		void SetXAxis()
@@ -997,47 +997,6 @@ namespace Aurora
 		
 		public int Index {
 			get{ return myIndex; }
-		}
-		
-		void LoadChart(string fileName, NationalInstruments.UI.ScatterPlot myPlot)
-		{
-			try {
-				myPlot.ClearData();
-				
-				if (System.IO.File.Exists(fileName)) {
-					System.IO.StreamReader sr = new System.IO.StreamReader(fileName, System.Text.Encoding.UTF8);
-					
-					sr.ReadLine(); // version
-					myPlot.LineColor = Color.FromArgb(int.Parse(sr.ReadLine())); // traceColor
-					sr.ReadLine(); // traceDimension
-					sr.ReadLine(); // pointDimension
-					sr.ReadLine(); // number of labels;
-					
-					string ss = sr.ReadToEnd().Replace("\n", "");
-					sr.Close();
-					
-					string[] ss1 = ss.Split('\r');
-					double[] X = new double[ss1.Length - 1];
-					double[] Y = new double[ss1.Length - 1];
-					
-					double maxY = myPlot.YAxis.Range.Maximum;
-					
-					for (int i = 0; i < ss1.Length - 1; i++) {
-						X[i] = double.Parse(ss1[i].Split(';')[0]);
-						Y[i] = double.Parse(ss1[i].Split(';')[1]);
-						
-						if (Double.IsNaN(Y[i])) {
-							Y[i] = (i == 0) ? 0 : Y[i - 1];
-						}
-						
-						if (Y[i] > maxY)
-							maxY = Y[i];
-					}
-					
-					myPlot.YAxis.Range = new NationalInstruments.UI.Range(0, maxY);
-					myPlot.PlotXYAppend(X, Y);
-				}
-			} catch {}
 		}
 		
 		public void LoadLanguage()

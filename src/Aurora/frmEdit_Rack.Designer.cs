@@ -1867,7 +1867,7 @@ namespace Aurora
 			get{ return myIndex; }
 		}
 		
-		void LoadChart(string fileName, NationalInstruments.UI.ScatterPlot myPlot)
+		internal static void LoadChart(string fileName, NationalInstruments.UI.ScatterPlot myPlot)
 		{
 			try {
 				myPlot.ClearData();
