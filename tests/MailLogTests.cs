@@ -3,22 +3,21 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading.Tasks;
+using System.Threading;
 using Xunit;
 
 namespace Aurora.Tests
 {
     public class MailLogTests
     {
-        // Accepts one SMTP session on loopback and returns what the client sent: RCPT lines and the DATA text.
-        static Task<string> SmtpListener(out int port)
+        // Accepts one SMTP session on loopback and keeps what the client sent: RCPT lines and the DATA text.
+        static Thread SmtpListener(StringBuilder got, out int port)
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            return Task.Run(() =>
+            Thread server = new Thread(() =>
             {
-                StringBuilder got = new StringBuilder();
                 using (TcpClient client = listener.AcceptTcpClient())
                 using (StreamReader reader = new StreamReader(client.GetStream(), Encoding.ASCII))
                 using (StreamWriter writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true })
@@ -48,8 +47,10 @@ namespace Aurora.Tests
                     }
                 }
                 listener.Stop();
-                return got.ToString();
             });
+            server.IsBackground = true;
+            server.Start();
+            return server;
         }
 
         static sharedData Plant()
@@ -98,22 +99,23 @@ namespace Aurora.Tests
         }
 
         [Fact]
-        public async Task ReportReachesTheSmtpServerWithPlantAndInverterValuesAndTheDaysLog()
+        public void ReportReachesTheSmtpServerWithPlantAndInverterValuesAndTheDaysLog()
         {
             sharedData shared = Plant();
             Logging log = new Logging(ref shared);
             log.Folder = TempFolder();
             log.Save();
 
+            StringBuilder got = new StringBuilder();
             int port;
-            Task<string> received = SmtpListener(out port);
+            Thread server = SmtpListener(got, out port);
             EMail email = Mailer(shared, port);
             email.Report.AddMail("one@test.example");
             email.Report.AddMail("two@test.example");
             email.SendReport();
 
-            Assert.Same(received, await Task.WhenAny(received, Task.Delay(20000)));
-            string mail = await received;
+            Assert.True(server.Join(20000), "no mail arrived");
+            string mail = got.ToString();
             Assert.Contains("one@test.example", mail);
             Assert.Contains("two@test.example", mail);
             Assert.Contains(2000.0.ToString("0.0") + " W</td>", mail);
@@ -126,18 +128,19 @@ namespace Aurora.Tests
         }
 
         [Fact]
-        public async Task AlarmMailReachesTheFaultRecipients()
+        public void AlarmMailReachesTheFaultRecipients()
         {
             sharedData shared = Plant();
             shared.inverters[1].AlarmsStatus = 2;
+            StringBuilder got = new StringBuilder();
             int port;
-            Task<string> received = SmtpListener(out port);
+            Thread server = SmtpListener(got, out port);
             EMail email = Mailer(shared, port);
             email.Fault.AddMail("service@test.example");
             email.SendAlarm(1);
 
-            Assert.Same(received, await Task.WhenAny(received, Task.Delay(20000)));
-            string mail = await received;
+            Assert.True(server.Join(20000), "no mail arrived");
+            string mail = got.ToString();
             Assert.Contains("service@test.example", mail);
             Assert.Contains("<td>SN-0003</td>", mail);
             Assert.Contains("[E001]", mail);

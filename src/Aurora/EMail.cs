@@ -241,6 +241,7 @@ namespace Aurora
             try
             {
                 MailMessage myMessage = new MailMessage();
+                using (myMessage.Attachments) { // closes the attached log, which the logger goes on appending to
                 
                 for (int i = 0; i < Report.Count; i++)
                 {
@@ -356,6 +357,7 @@ namespace Aurora
                 if (!myPortDefault) mySMTPClick.Port = myPort;                 
                 
                 mySMTPClick.Send(myMessage);
+                }
                 
 
             }

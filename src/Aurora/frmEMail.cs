@@ -320,6 +320,7 @@ namespace Aurora
             this.lblReportList.Name = "lblReportList";
             this.lblReportList.Text = "Recipients (one per line):";
             this.txtReport.Location = new Point(16, 114);
+            this.txtReport.AcceptsReturn = true;
             this.txtReport.Multiline = true;
             this.txtReport.Name = "txtReport";
             this.txtReport.ScrollBars = ScrollBars.Vertical;
@@ -390,6 +391,7 @@ namespace Aurora
             this.lblFaultList.Name = "lblFaultList";
             this.lblFaultList.Text = "Recipients (one per line):";
             this.txtFault.Location = new Point(16, 134);
+            this.txtFault.AcceptsReturn = true;
             this.txtFault.Multiline = true;
             this.txtFault.Name = "txtFault";
             this.txtFault.ScrollBars = ScrollBars.Vertical;
