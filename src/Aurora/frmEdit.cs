@@ -225,7 +225,6 @@ namespace Aurora
         private System.Windows.Forms.PictureBox pctLedRed;
         private System.Windows.Forms.PictureBox pctLedYellow;
         private System.Windows.Forms.PictureBox pctLedCritical;
-        private System.Drawing.Size ClientSize;
 
         private const int NO_BLINK = 0;
         private const int VERDE_BLINK = 1;

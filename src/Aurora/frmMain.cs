@@ -4078,7 +4078,7 @@ namespace Aurora
         /// </summary>
         private void frmMain_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Control && e.Shift && e.KeyValue == 90)
+            if (e.Control && e.Shift && e.KeyCode == Keys.Z)
             {
                 shared.Debug = !shared.Debug;
                 lblDebug.Visible = shared.Debug;
@@ -5066,7 +5066,7 @@ namespace Aurora
                         time = time - (j * 65536);
                         j = (byte)Math.Floor(time / 256);
                         tmp.message[4] = j;
-                        tmp.message[5] = (byte)(j % 256);
+                        tmp.message[5] = (byte)(time % 256);
                         SendCommand(tmp);
                     }
                 }
