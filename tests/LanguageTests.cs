@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Resources;
@@ -8,7 +10,7 @@ using Xunit;
 
 namespace Aurora.Tests
 {
-    /// <summary>Every key the sources ask the "Aurora.language" resources for is present.</summary>
+    /// <summary>Every key the sources ask the "Aurora.language" resources for is present, in English and in every other language.</summary>
     public class LanguageTests
     {
         [Fact]
@@ -35,6 +37,25 @@ namespace Aurora.Tests
             ResourceManager rm = new ResourceManager("Aurora.language", typeof(sharedData).Assembly);
             List<string> missing = keys.Where(k => rm.GetString(k) == null).OrderBy(k => k).ToList();
             Assert.True(missing.Count == 0, "missing: " + string.Join(", ", missing));
+        }
+
+        [Fact]
+        public void EveryLanguageTranslatesEveryTextButThePlaceholdersAndKeepsItsTags()
+        {
+            ResourceManager rm = new ResourceManager("Aurora.language", typeof(sharedData).Assembly);
+            Dictionary<string, string> english = rm.GetResourceSet(CultureInfo.InvariantCulture, true, false).Cast<DictionaryEntry>()
+                .Where(e => !Regex.IsMatch((string)e.Key, @"^(GlobalState|InverterState|Alarm)_\d+$")).ToDictionary(e => (string)e.Key, e => (string)e.Value);
+            string[] cultures = Directory.GetDirectories(AppDomain.CurrentDomain.BaseDirectory)
+                .Where(d => File.Exists(Path.Combine(d, "Aurora.resources.dll"))).Select(Path.GetFileName).ToArray();
+            Assert.Equal(7, cultures.Length);
+            // The tags and "Euro" are replaced at run time, & marks an access key, and a trailing space or line end stays for what follows.
+            Func<string, string> marks = text => string.Join(" ", Regex.Matches(text, @"<\w+>|Euro|&|\s+\z").Cast<Match>().Select(m => m.Value).OrderBy(v => v));
+            foreach (string culture in cultures)
+            {
+                Dictionary<string, string> texts = rm.GetResourceSet(new CultureInfo(culture), true, false).Cast<DictionaryEntry>().ToDictionary(e => (string)e.Key, e => (string)e.Value);
+                Assert.Equal(english.Keys.OrderBy(k => k), texts.Keys.OrderBy(k => k));
+                Assert.Empty(english.Keys.Where(k => marks(english[k]) != marks(texts[k])).Select(k => culture + ": " + k));
+            }
         }
     }
 }

@@ -1,9 +1,11 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using RenviLin.Chart;
@@ -146,6 +148,34 @@ namespace Aurora.Tests
                 Assert.False(File.Exists(Chart.chartsPath + "\\P1.tmp"));
                 Assert.Empty(Get<ScatterPlot[]>(energy, "myPlots")[0].GetYData());
             });
+        }
+
+        [Fact]
+        public void LanguageMenuShowsEachLanguageAndKeepsItAcrossARestart()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+            string saved = Registry.Read("Settings", "Language");
+            Func<frmMain, string> menus = main => string.Join("|", Get<MenuStrip>(main, "menuStrip1").Items.Cast<ToolStripItem>().Select(i => i.Text));
+            string last = null;
+            try
+            {
+                WithMain(8000, main =>
+                {
+                    ToolStripItem[] languages = Get<ToolStripMenuItem>(main, "mnuLanguage").DropDownItems.Cast<ToolStripItem>().ToArray();
+                    string[] texts = languages.Select(item => { item.PerformClick(); return menus(main); }).ToArray();
+                    // Eight languages, eight different menu bars, the last one chosen is stored.
+                    Assert.Equal(8, texts.Distinct().Count());
+                    Assert.Equal(languages.Last().Tag, Registry.Read("Settings", "Language"));
+                    last = texts.Last();
+                });
+                Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+                WithMain(8000, main => Assert.Equal(last, menus(main)));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = culture;
+                if (saved != null) Registry.Write("Settings", "Language", saved); else Registry.DeleteKey("Settings", "Language");
+            }
         }
     }
 }
