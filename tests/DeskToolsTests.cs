@@ -89,6 +89,12 @@ namespace Aurora.Tests
             Assert.Equal("DAY1", record.cFilename);
             Assert.Equal(300, record.usTotChunks);
             Assert.Equal(1, comm.gusFileCnt);
+
+            // Line noise with a length byte below 2 is skipped, and the reply after it still counts.
+            port.Reply = new byte[] { 0, 0, 0 }.Concat(serial).ToArray();
+            comm.WaitReplyA();
+            typeof(AuroraDeskUpdateComm).GetMethod("serialPort1_DataReceived", Private).Invoke(comm, new object[] { null, null });
+            Assert.True(comm.WaitOk());
         }
 
         /// <summary>Answers every request under http://updates.example/ with one file and keeps the address asked.</summary>

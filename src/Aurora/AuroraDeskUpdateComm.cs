@@ -338,18 +338,28 @@ public class AuroraDeskUpdateComm
 				while (_lRxBuffer.Count > 2)
 					{
 					int lenght = _lRxBuffer[1];
+					if (lenght < 2)
+						{
+						_lRxBuffer.RemoveAt(0);
+						continue;
+						}
 					if (lenght > _lRxBuffer.Count)
 						break;
 					var pucAux = _lRxBuffer.GetRange(0, lenght);
-					AnalyzeRxMessage(pucAux.ToArray());
 					_lRxBuffer.RemoveRange(0, lenght);
+					AnalyzeRxMessage(pucAux.ToArray());
 					}
 				}
 			}
 		catch
 			{
 			Console.WriteLine("Errore Interrupt Seriale");
-			serialPort1.DiscardInBuffer();
+			try
+				{
+				serialPort1.DiscardInBuffer();
+				}
+			catch
+				{ };
 			}
 		}
 

@@ -1300,8 +1300,12 @@ namespace Aurora
             {
                 Console.WriteLine("Errore Interrupt Seriale");
                 // Only the driver's input buffer is discarded. Bytes already copied into
-                // _lRxBuffer stay there.
-                serialPort1.DiscardInBuffer();
+                // _lRxBuffer stay there. The port may already be closed.
+                try
+                {
+                    serialPort1.DiscardInBuffer();
+                }
+                catch { }
             }
         }
         /// <summary>
