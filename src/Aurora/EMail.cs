@@ -380,9 +380,9 @@ namespace Aurora
         {
             try
             {
-                Thread mailThread = new Thread(new ThreadStart(SendAlarmThread));
-                // The index goes into a shared field before the thread starts, because ThreadStart
-                // takes no argument. The worker reads it back from _index.
+                Thread mailThread = new Thread(new ThreadStart(() => SendAlarmThread(index)));
+                // The index is also kept in a shared field for the parameterless SendAlarmThread.
+                // The worker started here receives it directly.
                 _index = index;
                 mailThread.Start();
             }
@@ -390,9 +390,12 @@ namespace Aurora
         }
         public void SendAlarmThread()
         {
-            // Copied into a local once at thread start, so every later read in this method uses
+            SendAlarmThread(_index);
+        }
+        private void SendAlarmThread(int index)
+        {
+            // The index is passed in once at thread start, so every later read in this method uses
             // the same inverter index.
-            int index = _index;
             try
             {
                 // Alarm codes starting with "W" are treated as warnings and dropped when warnings
