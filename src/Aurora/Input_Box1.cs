@@ -347,14 +347,15 @@ namespace Aurora
         #region EVENTI
 
         /// <summary>
-        /// Enter in any of the three text boxes accepts the dialog directly and does not go through
-        /// cmdOk_Click.
+        /// Enter in any of the three text boxes accepts the dialog through cmdOk_Click, so the same
+        /// S/N check applies.
         /// </summary>
         private void txtValue_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r') {
-                this.DialogResult = System.Windows.Forms.DialogResult.OK;
-                this.Close();
+                cmdOk_Click(cmdOk, EventArgs.Empty);
+                if (this.DialogResult == System.Windows.Forms.DialogResult.OK)
+                    this.Close();
             }
 
         }
