@@ -1068,6 +1068,8 @@ namespace Aurora
                     return 0.0d;
                 if (!IsPoutOverPin())
                     return _Pin1;
+                if (_Pin1 + _Pin2 == 0)
+                    return 0.0d;
                 // When output power is at least the summed input power, the inputs are rescaled to
                 // share PVPower in proportion to their readings. Example: Pin1 400, Pin2 600 and
                 // Power 1000 give a PVPower of 1030, so Pin1 is 412.
@@ -1087,6 +1089,8 @@ namespace Aurora
                     return 0.0d;
                 if (!IsPoutOverPin())
                     return _Pin2;
+                if (_Pin1 + _Pin2 == 0)
+                    return 0.0d;
                 return _Pin2 / (_Pin1 + _Pin2) * PVPower;
             }
             set { _Pin2 = value; }
