@@ -782,7 +782,7 @@ namespace Aurora
 			bool isHeader = false;
 			string excel = "";
 			string fday = "";
-			DateTime isDay = new DateTime();
+			DateTime isDay = new DateTime(2000, 1, 1);
 			double offset = 0;
 			double day = 0;
 			RenviLin.Chart.frmChart frm = null;
@@ -1194,15 +1194,17 @@ namespace Aurora
 			}
 			}
 			}
+			// Invoke throws once the form has been closed during the load.
+			catch {}
 			finally
 			{
 				// Runs on every exit, including the early returns, so the load panel is closed.
 				// pgbWaitLoad.Maximum is 18, and SetLoadProgress clamps this 100 down to it.
-				this.Invoke(new DelegateInt(SetLoadProgress), new object[] { 100 });		//Load ended
 				// Invoke throws if the form has been closed in the meantime, hence the empty
 				// catch.
 				try
 				{
+					this.Invoke(new DelegateInt(SetLoadProgress), new object[] { 100 });		//Load ended
 					this.Invoke(new Delegate(EndLoad));
 				}
 				catch {}
