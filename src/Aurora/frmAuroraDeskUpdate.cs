@@ -1540,7 +1540,7 @@ namespace Aurora
                 }
             }
 
-            string fn = url + "update.php?key=" + lblKey.Text + "&authkey=" + lblAuth.Text;
+            string fn = url + "update.php?key=" + Uri.EscapeDataString(lblKey.Text) + "&authkey=" + Uri.EscapeDataString(lblAuth.Text);
 
             webApplications.Clear();
             WebApplication webApplication = null;
@@ -2027,6 +2027,13 @@ namespace Aurora
 
         private void frmAuroraDeskUpdate_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // do not close while the device is being programmed or its boot is changing
+            if ((scanner != null && scanner.IsAlive) || (scanner2 != null && scanner2.IsAlive))
+            {
+                e.Cancel = true;
+                return;
+            }
+
            try
             {
                 // serial port release
