@@ -97,6 +97,9 @@ namespace Aurora.Tests
             WriteChart(dir + "\\Power.cht", "mnuPower", "W", day, 300);
             WriteChart(dir + "\\Input Power.cht", "mnuPowerIn", "W", day, 330);
             WriteChart(dir + "\\Today Energy.cht", "mnuTodayEnergy", "Wh", day, 1000);
+            string earlier = Chart.chartsPathExport + "\\" + "2001-03-10 00.00.10";
+            Directory.CreateDirectory(earlier);
+            WriteChart(earlier + "\\Today Energy.cht", "mnuTodayEnergy", "Wh", day.AddDays(-1), 500);
             sharedData shared = new sharedData();
             shared.inverters = new Inverters(false);
             try
@@ -115,11 +118,24 @@ namespace Aurora.Tests
                         Assert.Equal(Enumerable.Range(0, 9).Select(i => 330.0 * i), plots[0].GetYData());
                         Assert.Equal(Get<CheckBox>(form, "chkMeasurement1").Text, chart.Text);
                     }
+
+                    // The energy histogram of 9 and 10 March keeps each day's largest value; the
+                    // last slot repeats the one before it.
+                    Get<RadioButton>(form, "optPeriod").Checked = true;
+                    Get<DateTimePicker>(form, "dateFrom").Value = day.AddDays(-1);
+                    Get<DateTimePicker>(form, "dateTo").Value = day;
+                    Get<CheckBox>(form, "chkMeasurement1").Checked = false;
+                    Get<CheckBox>(form, "chkMeasurement3").Checked = true;
+                    Get<RadioButton>(form, "optHistogram").Checked = true;
+                    Get<Button>(form, "cmdOk").PerformClick();
+                    using (frmChart chart = form.StatChart)
+                        Assert.Equal(new double[] { 4000, 8000, 8000 }, Get<ScatterPlot[]>(chart, "myPlots")[0].GetYData());
                 }
             }
             finally
             {
                 Directory.Delete(dir, true);
+                Directory.Delete(earlier, true);
             }
         }
 

@@ -261,7 +261,7 @@ namespace Aurora
             // Lets the status text repaint before the synchronous file loop blocks the UI thread.
             Application.DoEvents();
 
-            // Dated folder names sort in date order, so the histogram's last record is the latest.
+            // Dated folder names sort in date order, so the records are read oldest first.
             Array.Sort(dirs, (a, b) => string.CompareOrdinal(a.Name, b.Name));
             //The for loop using for the reading of values in all of the text files
             for (x = 0; x < dirs.Length; x++)
@@ -597,8 +597,8 @@ namespace Aurora
                 }
 
                 // with bars charts the lasy bar would not be plotted
-                if (day > 0 && ySeries.Length > day)
-                    ySeries[day] = ySeries[day - 1]; 
+                if (days > 1)
+                    ySeries[days - 1] = ySeries[days - 2]; 
 
                 form.AddPlot(xSeries, ySeries, title, units, true);
             }

@@ -150,7 +150,7 @@ namespace Aurora {
 			// Lets the status text repaint before the blocking file scan.
 			Application.DoEvents();
 
-			// Dated folder names sort in date order, so the histogram's last record is the latest.
+			// Dated folder names sort in date order, so the records are read oldest first.
 			Array.Sort(YearDir, (a, b) => string.CompareOrdinal(a.Name, b.Name));
 			for(iF=0; iF<YearDir.Length; iF++)
 			{
@@ -353,9 +353,8 @@ namespace Aurora {
 						if(days<Y.Length && Y[days]<neVal)	Y[days]	= neVal;
 					}
 				}
-				// days still holds the slot of the last record that fell in range. When no record
-				// did, it equals Y.Length and nothing is copied.
-				if(days>0 && Y.Length>days)	Y[days]	= Y[days-1];
+				// The last slot is drawn as the end of the step before it, so it repeats that value.
+				if(Y.Length>1)	Y[Y.Length-1]	= Y[Y.Length-2];
 				form.AddPlot(X, Y, title, units, true);
 			}
 
