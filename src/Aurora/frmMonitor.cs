@@ -539,6 +539,7 @@ namespace Aurora
         }
         private void GetDateTime()
         {
+            int rowIndex = gRowIndex;
             try
             {
                 //READ
@@ -549,7 +550,7 @@ namespace Aurora
 			    // The command template is copied first and the address written over byte 0
 			    // afterwards. Reversing the order would overwrite the address.
 			    shared.MyDict.AuroraCommands[Tx.command].CopyTo(Tx.message, 0);
-			    Tx.message[0] = shared.inverters[gRowIndex].Address;
+			    Tx.message[0] = shared.inverters[rowIndex].Address;
 			
 			    // commandCompleted is reset before every send so that the value checked after
 			    // WaitCommandCompleted belongs to this command. A value of 1 means success.
@@ -563,14 +564,14 @@ namespace Aurora
 			    if (shared.commandCompleted == 1)
 			    {
                     //Mostra il form
-				    frmNewDate NewDateForm = new frmNewDate(gRowIndex, shared.inverters[gRowIndex], shared);
+				    frmNewDate NewDateForm = new frmNewDate(rowIndex, shared.inverters[rowIndex], shared);
 				    if (NewDateForm.ShowDialog() == DialogResult.OK)
 				    {
                         //WRITE
 					    Tx.command = "Time/Date setting"; /* cmd 71 */
 				    	Tx.extraInfo = null;
 					    shared.MyDict.AuroraCommands[Tx.command].CopyTo(Tx.message, 0);
-				    	Tx.message[0] = shared.inverters[gRowIndex].Address;
+				    	Tx.message[0] = shared.inverters[rowIndex].Address;
 					
 					    //elabora la stringa
 				    	TimeSpan secSpan = new TimeSpan(NewDateForm.NewDate.Ticks - shared.DefaultDate.Ticks);
@@ -617,6 +618,7 @@ namespace Aurora
         //l'utente può anche premere su annulla es.il determina del thread è difficile
         private void GetFrange()
         {
+            int rowIndex = gRowIndex;
             try
             {
                 //READ
@@ -626,7 +628,7 @@ namespace Aurora
                 Tx.command = "Variable: FRANGE Max"; //variabile 89
                 Tx.extraInfo = null;
                 shared.MyDict.AuroraCommands[Tx.command].CopyTo(Tx.message, 0);
-                Tx.message[0] = shared.inverters[gRowIndex].Address;
+                Tx.message[0] = shared.inverters[rowIndex].Address;
                 shared.commandCompleted = 0;
                 SendCommand(Tx);
                 shared.WaitCommandCompleted();
@@ -634,12 +636,12 @@ namespace Aurora
                 Tx.command = "Variable: FRANGE Min"; //variabile 90
                 Tx.extraInfo = null;
                 shared.MyDict.AuroraCommands[Tx.command].CopyTo(Tx.message, 0);
-                Tx.message[0] = shared.inverters[gRowIndex].Address;
+                Tx.message[0] = shared.inverters[rowIndex].Address;
                 shared.commandCompleted = 0;
                 SendCommand(Tx);
                 shared.WaitCommandCompleted();
 
-                frmMyAdjustFreq = new frmAdjustFreq(gRowIndex, shared.inverters[gRowIndex], shared);
+                frmMyAdjustFreq = new frmAdjustFreq(rowIndex, shared.inverters[rowIndex], shared);
                 frmMyAdjustFreq.SendCommand = new SendCommandDelegate(SendCommand);
                 frmMyAdjustFreq.IsQueueEmpty = new IsQueueEmptyDelegate(IsQueueEmpty);
                 frmMyAdjustFreq.PauseMonitor = new PauseMonitorDelegate(PauseMonitor);
@@ -652,7 +654,7 @@ namespace Aurora
                     Tx.command = "Variable Set: FRANGE Max";
                     Tx.extraInfo = null;
                     shared.MyDict.AuroraCommands[Tx.command].CopyTo(Tx.message, 0);
-                    Tx.message[0] = shared.inverters[gRowIndex].Address;
+                    Tx.message[0] = shared.inverters[rowIndex].Address;
 
                     //elabora la stringa (last 2 bytes)
                     int value = (int)(2.5 * Math.Pow(10, 6) / frmMyAdjustFreq.FRANGEMax);
@@ -674,7 +676,7 @@ namespace Aurora
                         Tx.command = "Variable Set: FRANGE Min";
                         Tx.extraInfo = null;
                         shared.MyDict.AuroraCommands[Tx.command].CopyTo(Tx.message, 0);
-                        Tx.message[0] = shared.inverters[gRowIndex].Address;
+                        Tx.message[0] = shared.inverters[rowIndex].Address;
 
                         //elabora la stringa (last 2 bytes)
                         value = (int)(2.5 * Math.Pow(10, 6) / frmMyAdjustFreq.FRANGEMin);
