@@ -545,7 +545,7 @@ namespace Aurora
                 }
             }
 
-            if (dataCount > 0 && y.Length > dataCount) y[dataCount] = y[dataCount - 1];
+            if (y.Length > 1) y[y.Length - 1] = y[y.Length - 2];
 
             // The capacity is raised so long periods, up to all data since 2000, are not cut by
             // the designer's capacity of 10000.
