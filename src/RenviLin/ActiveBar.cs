@@ -183,6 +183,8 @@ namespace RenviLin
       {
         if (value < 1)
           value = 1;
+        if (value <= myMin)
+          value = myMin + 1;
         myMax = value;
         updatePerc();
         updateBar();
