@@ -47,11 +47,14 @@ namespace RenviLin.Logger {
             scrWriter.Write(Info);
           }
         } finally {
-          if (scrWriter != null) {
-            scrWriter.Close();
+          try {
+            if (scrWriter != null) {
+              scrWriter.Close();
+            }
+          } finally {
+            mutex.ReleaseMutex();
           }
         }
-        mutex.ReleaseMutex();
       }
       return ret;
     }
