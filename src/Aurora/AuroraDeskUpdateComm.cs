@@ -337,7 +337,7 @@ public class AuroraDeskUpdateComm
 				_lRxBuffer.AddRange(d);
 				while (_lRxBuffer.Count > 2)
 					{
-					int lenght = _lRxBuffer[1];
+					int lenght = _lRxBuffer[ConstantHeader.RX_LEN];
 					if (lenght < 2)
 						{
 						_lRxBuffer.RemoveAt(0);
@@ -365,7 +365,7 @@ public class AuroraDeskUpdateComm
 
 	private void AnalyzeRxMessage(byte[] MessageReceived)
 		{
-		int messageLen = (int)MessageReceived[1];
+		int messageLen = (int)MessageReceived[ConstantHeader.RX_LEN];
 		if(Crc16Static.CalcCrc16(MessageReceived,messageLen)==true)
 			Interprete(MessageReceived);
 		}
@@ -387,26 +387,26 @@ public class AuroraDeskUpdateComm
 					{
 					case (PAR_AUR_DESK_SERIAL_NO):
 						_SN = "";
-						for (ucCounter = (byte)7; ucCounter <= 12; ucCounter++)          // allocato spazio necessario per serial number
+						for (ucCounter = ConstantHeader.RX_DATA_N0; ucCounter <= 12; ucCounter++)          // allocato spazio necessario per serial number
 							{
 							_SN = _SN + (char.ConvertFromUtf32((int)pucAux[ucCounter]));
 							}
 						break;
 					case (PAR_AUR_DESK_PART_NO):
 						_PN = "";
-						for (ucCounter = (byte)7; ucCounter <= 17; ucCounter++)          // allocato spazio necessario per Part Number
+						for (ucCounter = ConstantHeader.RX_DATA_N0; ucCounter <= 17; ucCounter++)          // allocato spazio necessario per Part Number
 							{
 							_PN = _PN + (char.ConvertFromUtf32(pucAux[ucCounter]));
 							}
 						break;
 					case (PAR_AUR_DESK_WK_YR):
 						_WK = "";
-						for (ucCounter = (byte)7; ucCounter <= 10; ucCounter++)          // allocato spazio necessario per Week/YEAR
+						for (ucCounter = ConstantHeader.RX_DATA_N0; ucCounter <= 10; ucCounter++)          // allocato spazio necessario per Week/YEAR
 							_WK = _WK + char.ConvertFromUtf32(pucAux[ucCounter]);
 						break;
 					case (PAR_AUR_DESK_FIRMWARE):
 						_FW = "";
-						for (ucCounter = (byte)7; ucCounter <= 10; ucCounter++)          // allocato spazio necessario per Firmaware release
+						for (ucCounter = ConstantHeader.RX_DATA_N0; ucCounter <= 10; ucCounter++)          // allocato spazio necessario per Firmaware release
 							_FW = _FW + char.ConvertFromUtf32(pucAux[ucCounter]);
 						break;
 					case (PAR_AUR_DESK_TIME_DATE):
@@ -417,22 +417,22 @@ public class AuroraDeskUpdateComm
 						break;
 					case (PAR_AUR_DESK_RADIO):
 						{
-						for (ucCounter = 7; ucCounter <= gpucRadioData.Length + 7; ucCounter++)
+						for (ucCounter = ConstantHeader.RX_DATA_N0; ucCounter <= gpucRadioData.Length + ConstantHeader.RX_DATA_N0; ucCounter++)
 							{
-							if ((ucCounter - 7) < (gpucRadioData.Length))
+							if ((ucCounter - ConstantHeader.RX_DATA_N0) < (gpucRadioData.Length))
 								{
-								gpucRadioData[ucCounter - 7] = pucAux[ucCounter];
+								gpucRadioData[ucCounter - ConstantHeader.RX_DATA_N0] = pucAux[ucCounter];
 								}
 							}
 						}
 						break;
 					case (PAR_AUR_DESK_RS485):
 						{
-						for (ucCounter = 7; ucCounter <= gpuc485Data.Length + 7; ucCounter++)
+						for (ucCounter = ConstantHeader.RX_DATA_N0; ucCounter <= gpuc485Data.Length + ConstantHeader.RX_DATA_N0; ucCounter++)
 							{
-							if ((ucCounter - 7) < (gpuc485Data.Length))
+							if ((ucCounter - ConstantHeader.RX_DATA_N0) < (gpuc485Data.Length))
 								{
-								gpuc485Data[ucCounter - 7] = pucAux[ucCounter];
+								gpuc485Data[ucCounter - ConstantHeader.RX_DATA_N0] = pucAux[ucCounter];
 								}
 							}
 						}
@@ -446,7 +446,7 @@ public class AuroraDeskUpdateComm
 			case (SEND_AUR_DESK_FLASH_DATA_CHUNK):
 				{
 				int i;
-				for (i = 0; i < (pucAux[ConstantHeader.RX_LEN] - 9); i++)
+				for (i = 0; i < (pucAux[ConstantHeader.RX_LEN] - ASK_LENGHT); i++)
 					{
 					if (guiFlashReadindex < 0 || guiFlashReadindex >= gpucFlashReadbuffer.Length || ConstantHeader.RX_DATA_N0 + i >= pucAux.Length)
 						break;
@@ -559,12 +559,12 @@ public class AuroraDeskUpdateComm
 
 			case (SEND_AUR_DESK_FILE_CHUNK):
 				gucFileChunkValid = pucAux[ConstantHeader.RX_PARAM_0];
-				gucDataByteChunk = (byte)(pucAux[ConstantHeader.RX_LEN] - 9);
+				gucDataByteChunk = (byte)(pucAux[ConstantHeader.RX_LEN] - ASK_LENGHT);
 				if (gucFileChunkValid != 0)
 					{
 					// prepara il buffer e copiatr i dati ricevuti
 					gpucDataFileBuffer = new byte[100000];
-					for (ucCounter = 0; ucCounter < (byte)(pucAux[ConstantHeader.RX_LEN] - 9); ucCounter++)
+					for (ucCounter = 0; ucCounter < (byte)(pucAux[ConstantHeader.RX_LEN] - ASK_LENGHT); ucCounter++)
 						gpucDataFileBuffer[ucCounter] = pucAux[ConstantHeader.RX_DATA_N0 + ucCounter];
 					}
 				break;
@@ -651,7 +651,7 @@ public class AuroraDeskUpdateComm
 			case (ASK_AUR_DESK_FILE_CHUNK):
 			case (ASK_AUR_DESK_SEARCH_FOLDER):
 			case (ASK_AUR_DESK_DELETE_FILE):
-				for (byte i = 0; i < (ucLenght - 9); i++)
+				for (byte i = 0; i < (ucLenght - ASK_LENGHT); i++)
 					pucTxBuffer[ConstantHeader.TX_DATA_N0 + i] = pucAux[i];
 				break;
 			default:

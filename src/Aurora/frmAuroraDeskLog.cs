@@ -115,7 +115,6 @@ namespace Aurora
 
 		private void cmdImport1_Click(object sender, EventArgs e)
 		{
-			string name = ((Button)sender).Name;
 			string folder;
 			bool del;
 
@@ -144,7 +143,7 @@ namespace Aurora
 			do
 			{
 				Thread.Sleep(50);
-				Comm.SendMess(21, 0, 0, 0, 0, (byte)(9 + wlen), StringToArray(folder));
+				Comm.SendMess(AuroraDeskUpdateComm.SET_AUR_DESK_SEARCH_FOLDER, 0, 0, 0, 0, (byte)(AuroraDeskUpdateComm.ASK_LENGHT + wlen), StringToArray(folder));
 				Thread.Sleep(50);
 			} while (Comm.WaitReplyB() == 1);
 			
@@ -154,7 +153,7 @@ namespace Aurora
 				return;
 			}
 
-			if (Comm.gucFolderFound != 0)
+			if (Comm.gucFolderFound != ConstantSearchAndSelect.FOLDER_FOUND)
 			{
 				lblStatus1.Text = rm.GetString("ADL_MSG_4").Replace("<FOLDER>", folder);
 				return;
@@ -164,7 +163,7 @@ namespace Aurora
 			// The list request is repeated while the last reply left gucFileFound at 0. gusFileCnt
 			// is reset first because DownloadFiles searches FileRecords only up to that count.
 			Comm.gusFileCnt = 0;
-			string filename = "*.xml";
+			string filename = AuroraDeskUpdateComm.FILE_TYPE_XML;
 			wlen = (byte)filename.Length;
 			wlen++;
 			do
@@ -173,7 +172,7 @@ namespace Aurora
 				do
 				{
 					Thread.Sleep(50);
-					Comm.SendMess(23, 0, 0, 0, 0, (byte)(9 + wlen), StringToArray(filename));
+					Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_SEARCH_FILE, 0, 0, 0, 0, (byte)(AuroraDeskUpdateComm.ASK_LENGHT + wlen), StringToArray(filename));
 					Thread.Sleep(50);
 				} while (Comm.WaitReplyB() == 1);
 				
@@ -182,7 +181,7 @@ namespace Aurora
 					lblStatus1.Text = rm.GetString("ADL_MSG_5");
 					return;
 				}
-			} while (Comm.gucFileFound == 0);
+			} while (Comm.gucFileFound == ConstantSearchAndSelect.FILE_FOUND);
 
 			if (Comm.gusFileCnt == 0)
 			{
@@ -202,7 +201,7 @@ namespace Aurora
 			Comm.FileRecords = new ArrayList();
 			lblStatus.Text = "";
 
-			folder = "SYSTEM";
+			folder = AuroraDeskUpdateComm.SYSTEM_FOLDER;
 			// The folder keeps its own trailing NUL. "SYSTEM\0" has length 7, wlen is 8, and
 			// StringToArray sends 8 bytes ending in two zeros.
 			folder += char.ConvertFromUtf32(0);
@@ -214,7 +213,7 @@ namespace Aurora
 			do
 			{
 				Thread.Sleep(50);
-				Comm.SendMess(21, 0, 0, 0, 0, (byte)(9 + wlen), StringToArray(folder));
+				Comm.SendMess(AuroraDeskUpdateComm.SET_AUR_DESK_SEARCH_FOLDER, 0, 0, 0, 0, (byte)(AuroraDeskUpdateComm.ASK_LENGHT + wlen), StringToArray(folder));
 				Thread.Sleep(50);
 			} while (Comm.WaitReplyB() == 1);
 
@@ -226,15 +225,15 @@ namespace Aurora
 			}
 
 			Application.DoEvents();
-			if (Comm.gucFolderFound != 0)
+			if (Comm.gucFolderFound != ConstantSearchAndSelect.FOLDER_FOUND)
 			{
-				lblStatus.Text = rm.GetString("ADL_MSG_4").Replace("<FOLDER>", "SYSTEM");
+				lblStatus.Text = rm.GetString("ADL_MSG_4").Replace("<FOLDER>", AuroraDeskUpdateComm.SYSTEM_FOLDER);
 				return;
 			}
 
 			Comm.gucFileFound = 255;
 			Comm.gusFileCnt = 0;
-			string filename = "*.xml";
+			string filename = AuroraDeskUpdateComm.FILE_TYPE_XML;
 			wlen = (byte)filename.Length;
 			wlen++;
 			do
@@ -243,7 +242,7 @@ namespace Aurora
 				do
 				{
 					Thread.Sleep(50);
-					Comm.SendMess(23, 0, 0, 0, 0, (byte)(9 + wlen), StringToArray(filename));
+					Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_SEARCH_FILE, 0, 0, 0, 0, (byte)(AuroraDeskUpdateComm.ASK_LENGHT + wlen), StringToArray(filename));
 					Thread.Sleep(50);
 				} while (Comm.WaitReplyB() == 1);
 				
@@ -252,11 +251,11 @@ namespace Aurora
 					lblStatus.Text = rm.GetString("ADL_MSG_5");
 					return;
 				}
-			} while (Comm.gucFileFound == 0);
+			} while (Comm.gucFileFound == ConstantSearchAndSelect.FILE_FOUND);
 
 			if (Comm.gusFileCnt == 0)
 			{
-				lblStatus.Text = rm.GetString("ADL_MSG_6").Replace("<FOLDER>", "SYSTEM");
+				lblStatus.Text = rm.GetString("ADL_MSG_6").Replace("<FOLDER>", AuroraDeskUpdateComm.SYSTEM_FOLDER);
 			}
 
 			lblStatus.Text = rm.GetString("ADU_MSG_40");
@@ -344,7 +343,7 @@ namespace Aurora
 		/// </summary>
 		private bool ImportFile(Label lbl, string dir, int iRecord, int thisFile, int totFiles)
 		{
-			string dummyName, fileOnlyName;
+			string deviceFileName, fileOnlyName;
 			byte wlen;
 			int i;
 			byte errCnt = 0;
@@ -392,9 +391,9 @@ namespace Aurora
 			// iFileName stays empty.
 			if (((FileRecordStruct)Comm.FileRecords[iRecord]).ucIsPresent == 0)
 			{
-                dummyName = ((FileRecordStruct)Comm.FileRecords[iRecord]).cFilename;
+                deviceFileName = ((FileRecordStruct)Comm.FileRecords[iRecord]).cFilename;
 				// only File name-no path
-				fileOnlyName = dummyName;
+				fileOnlyName = deviceFileName;
 				if (fileOnlyName.ToUpper().StartsWith("DAY") && fileOnlyName.Length >= 8)
 				{
 					fileDay = 0;
@@ -432,7 +431,7 @@ namespace Aurora
 					MessageBox.Show(rm.GetString("ADL_MSG_10"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return false;
 				}
-				wlen = (byte)dummyName.Length;
+				wlen = (byte)deviceFileName.Length;
 				wlen++;
 				SetFileProgressMax(((FileRecordStruct)Comm.FileRecords[iRecord]).usTotChunks);
 				SetFileProgress(0);
@@ -448,7 +447,7 @@ namespace Aurora
 						Thread.Sleep(50);
 						// Chunk numbers run from 1 to usTotChunks and are sent as high byte, then
 						// low byte. Chunk 300 goes out as 1 and 44.
-						Comm.SendMess(25, (byte)(i >> 8), (byte)i, 0, 0, (byte)(9 + wlen), StringToArray(dummyName));
+						Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_FILE_CHUNK, (byte)(i >> 8), (byte)i, 0, 0, (byte)(AuroraDeskUpdateComm.ASK_LENGHT + wlen), StringToArray(deviceFileName));
 						Thread.Sleep(50);
 					} while (Comm.WaitReplyB() == 1);
 					
@@ -582,7 +581,7 @@ namespace Aurora
 
 		private bool DeleteFile(Label lbl, string dir, int iRecord, int thisFile, int totFiles)
 		{
-			string dummyName;
+			string deviceFileName;
 			byte wlen;
 
 			// Same NUL stripping as in ImportFile.
@@ -592,15 +591,15 @@ namespace Aurora
 			lbl.Text = "";
 			if (((FileRecordStruct)Comm.FileRecords[iRecord]).ucIsPresent == 0)
 			{
-                dummyName = ((FileRecordStruct)Comm.FileRecords[iRecord]).cFilename;
-				wlen = (byte)dummyName.Length;
+                deviceFileName = ((FileRecordStruct)Comm.FileRecords[iRecord]).cFilename;
+				wlen = (byte)deviceFileName.Length;
 				wlen++;
 
 				Comm.WaitReplyA();
 				do
 				{
 					Thread.Sleep(50);
-					Comm.SendMess(29, 0, 0, 0, 0, (byte)(9 + wlen), StringToArray(dummyName));
+					Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_DELETE_FILE, 0, 0, 0, 0, (byte)(AuroraDeskUpdateComm.ASK_LENGHT + wlen), StringToArray(deviceFileName));
 					Thread.Sleep(200);
 				} while (Comm.WaitReplyB() == 1);
 
@@ -630,8 +629,7 @@ namespace Aurora
 
 		private void cmdView_Click(object sender, EventArgs e)
 		{
-			string folder = "SYSTEM";
-			View(folder);
+			View(AuroraDeskUpdateComm.SYSTEM_FOLDER);
 		}
 
 		private void View(string pcFolder)
@@ -782,7 +780,7 @@ namespace Aurora
 			bool isHeader = false;
 			string excel = "";
 			string fday = "";
-			DateTime isDay = new DateTime(2000, 1, 1);
+			DateTime fileDate = new DateTime(2000, 1, 1);
 			double offset = 0;
 			double day = 0;
 			RenviLin.Chart.frmChart frm = null;
@@ -795,8 +793,8 @@ namespace Aurora
 				if (fileName.LastIndexOf("DAY") != -1)
 				{
 					fday = fileName.Substring(fileName.LastIndexOf("DAY") + 3, 4);
-					isDay = isDay.AddDays(Double.Parse(fday)-1);
-					offset = (double)DataConverter.Convert(isDay, typeof(double));
+					fileDate = fileDate.AddDays(Double.Parse(fday)-1);
+					offset = (double)DataConverter.Convert(fileDate, typeof(double));
 				}
 			}
 			catch
@@ -906,7 +904,7 @@ namespace Aurora
 				if (!isDate)
 				{
 					if (fday != "")
-						frm.SetPeriod(isDay, isDay.AddDays(1));
+						frm.SetPeriod(fileDate, fileDate.AddDays(1));
 					else
 						frm.SetPeriodDay();
 				}
@@ -968,7 +966,7 @@ namespace Aurora
 			do
 			{
 				Thread.Sleep(50);
-				Comm.SendMess(0, 7, 0, 0, 0, 9, new byte[10]);
+				Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_DATA, AuroraDeskUpdateComm.PAR_AUR_DESK_RADIO, 0, 0, 0, AuroraDeskUpdateComm.ASK_LENGHT, new byte[10]);
 				Thread.Sleep(50);
 			} while (Comm.WaitReplyB() == 1);
 			
@@ -982,7 +980,7 @@ namespace Aurora
 				do
 				{
 					Thread.Sleep(50);
-					Comm.SendMess(0, 14, 0, 0, 0, 9, new byte[10]);
+					Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_DATA, AuroraDeskUpdateComm.PAR_AUR_DESK_RS485, 0, 0, 0, AuroraDeskUpdateComm.ASK_LENGHT, new byte[10]);
 					Thread.Sleep(50);
 				} while (Comm.WaitReplyB() == 1);
 				
@@ -1010,7 +1008,7 @@ namespace Aurora
 							{
 								Comm.InverterState[iInv].SN += char.ConvertFromUtf32(Comm.gpucRadioData[16 + i * 13 + j]);
 							}
-							Comm.InverterState[iInv].LinkType = 1;
+							Comm.InverterState[iInv].LinkType = AuroraDeskUpdateComm.RADIO_LINK;
 							iInv++;
 
 							// Radio inverters take InverterState slots before RS485 ones. Finding
@@ -1034,7 +1032,7 @@ namespace Aurora
 							{
 								Comm.InverterState[iInv].SN += char.ConvertFromUtf32(Comm.gpuc485Data[3 + i * 8 + j]);
 							}
-							Comm.InverterState[iInv].LinkType = 2;
+							Comm.InverterState[iInv].LinkType = AuroraDeskUpdateComm.RS485_LINK;
 							iInv++;
 
 							if (iInv > 6)
@@ -1065,7 +1063,7 @@ namespace Aurora
 							// The first folder request passes 1 and the follow-ups pass 0.
 							// Requests continue while gucFolderFound is 0, and finding no folders
 							// at all is reported as ADU_MSG_3.
-							Comm.SendMess(27, 1, 0, 0, 0, (byte)(9 + wlen), StringToArray(folder));
+							Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_SEARCH_FOLDER, 1, 0, 0, 0, (byte)(AuroraDeskUpdateComm.ASK_LENGHT + wlen), StringToArray(folder));
 							Thread.Sleep(50);
 						} while (Comm.WaitReplyB() == 1);
 							
@@ -1075,13 +1073,13 @@ namespace Aurora
 							status = "ADU_MSG_3";
 							return;
 						}
-						while (Comm.gucFolderFound == 0)
+						while (Comm.gucFolderFound == ConstantSearchAndSelect.FOLDER_FOUND)
 						{
 							Comm.WaitReplyA();
 							do
 							{
 								Thread.Sleep(50);
-								Comm.SendMess(27, 0, 0, 0, 0, (byte)(9 + wlen), StringToArray(folder));
+								Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_SEARCH_FOLDER, 0, 0, 0, 0, (byte)(AuroraDeskUpdateComm.ASK_LENGHT + wlen), StringToArray(folder));
 								Thread.Sleep(50);
 							} while (Comm.WaitReplyB() == 1);
 							
@@ -1120,7 +1118,7 @@ namespace Aurora
 
 					Application.DoEvents();
 					Comm.FileRecords = new ArrayList();
-					folder = "SYSTEM";
+					folder = AuroraDeskUpdateComm.SYSTEM_FOLDER;
 					folder += char.ConvertFromUtf32(0);
 					wlen = (byte)folder.Length;
 					wlen++;
@@ -1130,7 +1128,7 @@ namespace Aurora
 					do
 					{
 						Thread.Sleep(50);
-						Comm.SendMess(21, 0, 0, 0, 0, (byte)(9 + wlen), StringToArray(folder));
+						Comm.SendMess(AuroraDeskUpdateComm.SET_AUR_DESK_SEARCH_FOLDER, 0, 0, 0, 0, (byte)(AuroraDeskUpdateComm.ASK_LENGHT + wlen), StringToArray(folder));
 						Thread.Sleep(50);
 					} while (Comm.WaitReplyB() == 1);
 
@@ -1143,7 +1141,7 @@ namespace Aurora
 
 					this.Invoke(new DelegateInt(SetLoadProgress), new object[] { 17 });	//SYSTEM folder
 					Application.DoEvents();
-					if (Comm.gucFolderFound != 0)
+					if (Comm.gucFolderFound != ConstantSearchAndSelect.FOLDER_FOUND)
 					{
 						status = "ADL_MSG_15";
 					}
@@ -1151,7 +1149,7 @@ namespace Aurora
 					{
 						Comm.gucFileFound = 255;
 						Comm.gusFileCnt = 0;
-						filename = "*.xml";
+						filename = AuroraDeskUpdateComm.FILE_TYPE_XML;
 						wlen = (byte)filename.Length;
 						wlen++;
 						// A single list request here is enough to tell an empty SYSTEM folder from
@@ -1160,7 +1158,7 @@ namespace Aurora
 						do
 						{
 							Thread.Sleep(50);
-							Comm.SendMess(23, 0, 0, 0, 0, (byte)(9 + wlen), StringToArray(filename));
+							Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_SEARCH_FILE, 0, 0, 0, 0, (byte)(AuroraDeskUpdateComm.ASK_LENGHT + wlen), StringToArray(filename));
 							Thread.Sleep(50);
 						} while (Comm.WaitReplyB() == 1);
 				
@@ -1260,7 +1258,7 @@ namespace Aurora
 					// marked as not monitored, with link type 0, which is shown as "-".
 					if (!found)
 					{
-						myFiles.Add(new fileClass(SN, rm.GetString("ADL_MSG_2"), 0, false));
+						myFiles.Add(new fileClass(SN, rm.GetString("ADL_MSG_2"), AuroraDeskUpdateComm.NO_LINK, false));
 						cmbInverters.Items.Add(SN);
 					}
 				}
@@ -1363,10 +1361,10 @@ namespace Aurora
 				// present inverter.
 				switch (((fileClass)myFiles[index]).LinkType)
 				{
-					case 1:
+					case AuroraDeskUpdateComm.RADIO_LINK:
 						lblLT1.Text = "Radio";
 						break;
-					case 2:
+					case AuroraDeskUpdateComm.RS485_LINK:
 						lblLT1.Text = "485";
 						break;
 					default:

@@ -859,9 +859,9 @@ namespace Aurora
             this.Invoke(new DelegateString(SetProgStatus), ADU_MSG[2]);
 
             #region Application Erase
-            MessAddress.uiValue = 4096;
+            MessAddress.uiValue = AuroraDeskUpdateComm.LAST_APPLICATION_ADDFL;
             EraseLength.uiValue = 4096;
-            for (uiData = 0; uiData < 256; uiData++)
+            for (uiData = 0; uiData < AuroraDeskUpdateComm.SECTION_TO_ERASE; uiData++)
             {
                 Comm.gucEraseResult = 0;
 
@@ -870,7 +870,7 @@ namespace Aurora
 
                 do
                 {
-                    Comm.SendMess(9, MessAddress.bvalue3, MessAddress.bvalue2, MessAddress.bvalue1, MessAddress.bvalue0, 13, Byte2Array(EraseLength));
+                    Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_ERASE_FLASH_SECTOR, MessAddress.bvalue3, MessAddress.bvalue2, MessAddress.bvalue1, MessAddress.bvalue0, AuroraDeskUpdateComm.ASK_AUR_DESK_ERASE_FLASH_SECTOR_LENGHT, Byte2Array(EraseLength));
                 } while (Comm.WaitReplyB() == 1);
 
                 if (Comm.WaitOk() == false)
@@ -886,7 +886,7 @@ namespace Aurora
                 switch (Comm.gucEraseResult)
                 {
                     case 0: // IDLE    
-                        fCounter = (uint)((uiData * 100) / 256);
+                        fCounter = (uint)((uiData * 100) / AuroraDeskUpdateComm.SECTION_TO_ERASE);
                         if ((fCounter % 10) == 0)
                         {
                             System.Windows.Forms.Application.DoEvents();
@@ -922,7 +922,7 @@ namespace Aurora
             #endregion
 
             #region Application Write
-            if (uiData == 256)
+            if (uiData == AuroraDeskUpdateComm.SECTION_TO_ERASE)
             {
                 this.Invoke(new DelegateString(SetProgStatus), ADU_MSG[9]);
                 this.Invoke(new DelegateString(SetProgStatus2), ADU_MSG[10]);
@@ -936,7 +936,7 @@ namespace Aurora
                 }
 
                 ucData = 0;
-                MessAddress.uiValue = 4096;
+                MessAddress.uiValue = AuroraDeskUpdateComm.LAST_APPLICATION_ADDFL;
                 ucPos = 0;
                 iMinPos = 0;
                 endPacket = 1;
@@ -969,9 +969,9 @@ namespace Aurora
                     if (i == iFiledim)
                     {
                         ucReadlen = (byte)ucPos;
-                        ucReadlen += 9;
+                        ucReadlen += AuroraDeskUpdateComm.ASK_LENGHT;
 
-                        if (ucReadlen == 9)
+                        if (ucReadlen == AuroraDeskUpdateComm.ASK_LENGHT)
                         {
                             endPacket = 0;
                         }
@@ -990,7 +990,7 @@ namespace Aurora
 
                         do
                         {
-                            Comm.SendMess(11, MessAddress.bvalue3, MessAddress.bvalue2, MessAddress.bvalue1, MessAddress.bvalue0, ucReadlen, ucBufferReceived);
+                            Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_WRITE_FLASH_DATA_CHUNK, MessAddress.bvalue3, MessAddress.bvalue2, MessAddress.bvalue1, MessAddress.bvalue0, ucReadlen, ucBufferReceived);
                         } while (Comm.WaitReplyB() == 1);
 
                         if (Comm.WaitOk() == false)
@@ -1067,7 +1067,7 @@ namespace Aurora
                             return;
                         }
 
-                        MessAddress.uiValue += ucReadlen - 9u;
+                        MessAddress.uiValue += ucReadlen - (uint)AuroraDeskUpdateComm.ASK_LENGHT;
                         if (i >= iFiledim)
                             endPacket = 0;
                     }
@@ -1080,7 +1080,7 @@ namespace Aurora
                     this.Invoke(new DelegateString(SetProgStatus2), ADU_MSG[13]);
                     System.Threading.Thread.Sleep(100);
                     this.Invoke(new DelegateString(SetProgStatus3), ADU_MSG[14]);
-                    AddressCounter.uiValue = 4096;
+                    AddressCounter.uiValue = AuroraDeskUpdateComm.LAST_APPLICATION_ADDFL;
                     ucReadlen = 16;
                     ucData = 0;
                     iMinPos = 0;
@@ -1118,7 +1118,7 @@ namespace Aurora
                                 Comm.WaitReplyA();
                                 do
                                 {
-                                    Comm.SendMess(7, AddressCounter.bvalue3, AddressCounter.bvalue2, AddressCounter.bvalue1, AddressCounter.bvalue0, 13, Byte2Array(EraseLength));
+                                    Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_FLASH_DATA_BLOCK, AddressCounter.bvalue3, AddressCounter.bvalue2, AddressCounter.bvalue1, AddressCounter.bvalue0, AuroraDeskUpdateComm.ASK_AUR_DESK_FLASH_DATA_BLOCK_LENGHT, Byte2Array(EraseLength));
                                 } while (Comm.WaitReplyB() == 1);
 
                                 if (Comm.WaitOk() == false) 
@@ -1162,7 +1162,7 @@ namespace Aurora
                             Comm.WaitReplyA();
                             do
                             {
-                                Comm.SendMess(7, AddressCounter.bvalue3, AddressCounter.bvalue2, AddressCounter.bvalue1, AddressCounter.bvalue0, 13, Byte2Array(EraseLength));
+                                Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_FLASH_DATA_BLOCK, AddressCounter.bvalue3, AddressCounter.bvalue2, AddressCounter.bvalue1, AddressCounter.bvalue0, AuroraDeskUpdateComm.ASK_AUR_DESK_FLASH_DATA_BLOCK_LENGHT, Byte2Array(EraseLength));
                             } while (Comm.WaitReplyB() == 1);
 
                             if (Comm.WaitOk() == false)
@@ -1235,7 +1235,7 @@ namespace Aurora
                 do
                 {
                     System.Threading.Thread.Sleep(50);
-                    Comm.SendMess(13, Comm.gucNewApplication, 0, 0, 0, 9, new byte[10]);
+                    Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_JUMP_TO_BOOT, Comm.gucNewApplication, 0, 0, 0, AuroraDeskUpdateComm.ASK_LENGHT, new byte[10]);
                 } while (Comm.WaitReplyB(60000) == 1);
 
                 if (Comm.WaitOk() == false)
@@ -1250,20 +1250,20 @@ namespace Aurora
 
                 switch (Comm.gucJumpState)
                 {
-                    case 0: /* MANAGEBOOT_COMPLETED */
+                    case AuroraDeskUpdateComm.MANAGEBOOT_COMPLETED:
                         System.Console.WriteLine("MANAGEBOOT_COMPLETED");
                         break;
-                    case 1: /* MANAGEBOOT_STANDBY */
+                    case AuroraDeskUpdateComm.MANAGEBOOT_STANDBY:
                         System.Console.WriteLine("MANAGEBOOT_STANDBY");
                         break;
-                    case 3: /* MANAGEBOOT_CHECKVERSION */
+                    case AuroraDeskUpdateComm.MANAGEBOOT_CHECKVERSION:
                         System.Console.WriteLine("MANAGEBOOT_CHECKVERSION");
                         break;
-                    case 2: /* MANAGEBOOT_FAIL */
+                    case AuroraDeskUpdateComm.MANAGEBOOT_FAIL:
                         System.Console.WriteLine("MANAGEBOOT_FAIL");
                         this.Invoke(new DelegateString(SetProgStatus), ADU_MSG[21]);
                         break;
-                    case 4: /* MANAGEBOOT_RECOVERAPPLICATION_ERASE */
+                    case AuroraDeskUpdateComm.MANAGEBOOT_RECOVERAPPLICATION_ERASE:
                         System.Console.WriteLine("MANAGEBOOT_RECOVERAPPLICATION_ERASE");
 
                         if (previousState != Comm.gucJumpState)
@@ -1279,7 +1279,7 @@ namespace Aurora
                         sTemp = sMessage + " " + percent + "%";
                         this.Invoke(new DelegateString(SetProgStatus2), sTemp);
                         break;
-                    case 5: /* MANAGEBOOT_RECOVERAPPLICATION_WRITE */
+                    case AuroraDeskUpdateComm.MANAGEBOOT_RECOVERAPPLICATION_WRITE:
                         System.Console.WriteLine("MANAGEBOOT_RECOVERAPPLICATION_WRITE");
 
                         if (previousState != Comm.gucJumpState)
@@ -1297,7 +1297,7 @@ namespace Aurora
                         sTemp = sMessage + " " + percent + "%";
                         this.Invoke(new DelegateString(SetProgStatus3), sTemp);
                         break;
-                    case 6: /* MANAGEBOOT_RECOVEREXTRADATA_COMPOSE */
+                    case AuroraDeskUpdateComm.MANAGEBOOT_RECOVEREXTRADATA_COMPOSE:
                         System.Console.WriteLine("MANAGEBOOT_RECOVEREXTRADATA_COMPOSE");
 
                         if (previousState != Comm.gucJumpState)
@@ -1309,7 +1309,7 @@ namespace Aurora
 
                         this.Invoke(new DelegateString(SetProgStatus4), sTemp);
                         break;
-                    case 7: /* MANAGEBOOT_RECOVEREXRADATA_ERASE */
+                    case AuroraDeskUpdateComm.MANAGEBOOT_RECOVEREXRADATA_ERASE:
                         System.Console.WriteLine("MANAGEBOOT_RECOVEREXRADATA_ERASE");
 
                         if (previousState != Comm.gucJumpState)
@@ -1325,7 +1325,7 @@ namespace Aurora
                         sTemp = sMessage + " " + percent + "%";
                         this.Invoke(new DelegateString(SetProgStatus5), sTemp);
                         break;
-                    case 8: /* MANAGEBOOT_RECOVEREXTRADATA_WRITE */
+                    case AuroraDeskUpdateComm.MANAGEBOOT_RECOVEREXTRADATA_WRITE:
                         System.Console.WriteLine("MANAGEBOOT_RECOVEREXTRADATA_WRITE");
 
                         if (previousState != Comm.gucJumpState)
@@ -1343,7 +1343,7 @@ namespace Aurora
                         sTemp = sMessage + " " + percent + "%";
                         this.Invoke(new DelegateString(SetProgStatus6), sTemp);
                         break;
-                    case 9: /* MANAGEBOOT_SETBOOT */
+                    case AuroraDeskUpdateComm.MANAGEBOOT_SETBOOT:
                         System.Console.WriteLine("MANAGEBOOT_SETBOOT");
 
                         if (previousState != Comm.gucJumpState)
@@ -1371,7 +1371,7 @@ namespace Aurora
                         break;
                 }
                 previousState = Comm.gucJumpState;
-            } while ((Comm.gucJumpState != 0) && (Comm.gucJumpState != 2));
+            } while ((Comm.gucJumpState != AuroraDeskUpdateComm.MANAGEBOOT_COMPLETED) && (Comm.gucJumpState != AuroraDeskUpdateComm.MANAGEBOOT_FAIL));
 
             if (!deviceLost)
             {
@@ -1570,28 +1570,28 @@ namespace Aurora
                                 switch (sTemp)
                                 {
                                     case "name":
-                                        webApplication.name = reader.Value.ToString();
+                                        webApplication.name = reader.Value;
                                         break;
                                     case "filename":
-                                        webApplication.filename = reader.Value.ToString();
+                                        webApplication.filename = reader.Value;
                                         break;
                                     case "version":
-                                        webApplication.version = reader.Value.ToString();
+                                        webApplication.version = reader.Value;
                                         break;
                                     case "date":
-                                        webApplication.date = reader.Value.ToString();
+                                        webApplication.date = reader.Value;
                                         break;
                                     case "time":
-                                        webApplication.time = reader.Value.ToString();
+                                        webApplication.time = reader.Value;
                                         break;
                                     case "authkey":
-                                        webApplication.authkey = reader.Value.ToString();
+                                        webApplication.authkey = reader.Value;
                                         break;
                                     case "key":
-                                        webApplication.key = reader.Value.ToString();
+                                        webApplication.key = reader.Value;
                                         break;
                                     case "boot":
-                                        webApplication.boot = reader.Value.ToString();
+                                        webApplication.boot = reader.Value;
                                         break;
                                 }
                                 break;
@@ -1846,7 +1846,7 @@ namespace Aurora
             do
             {
                 System.Threading.Thread.Sleep(50);
-                Comm.SendMess(15, ucAux, 0, 0, 0, 9, new byte[10]);
+                Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_PRAPARE_BOOT, ucAux, 0, 0, 0, AuroraDeskUpdateComm.ASK_LENGHT, new byte[10]);
                 System.Threading.Thread.Sleep(50);
             } while (Comm.WaitReplyB(5000) == 1);
 
@@ -1865,14 +1865,14 @@ namespace Aurora
         /// </summary>
         private uint ComputeChunks(uint uiLength, uint uiMax)
         {
-            uint uiNAckCounter = 0;
+            uint uiChunks = 0;
 
             uiMax++;
 
-            uiNAckCounter = (uint)(uiLength / uiMax);
-            uiNAckCounter++;
+            uiChunks = uiLength / uiMax;
+            uiChunks++;
 
-            return uiNAckCounter;
+            return uiChunks;
 
         }
 
@@ -1902,27 +1902,27 @@ namespace Aurora
                     switch (j)
                     {
                         case 0:
-                            StartAddress.uiValue = 512 * 8;
-                            Filedim.uiValue = 512;
+                            StartAddress.uiValue = AuroraDeskUpdateComm.LAST_APPLICATION_ADDFL;
+                            Filedim.uiValue = AuroraDeskUpdateComm.HEADER_LENGTH;
                             break;
                         case 1:
-                            StartAddress.uiValue = 512 * 2064;
-                            Filedim.uiValue = 512;
+                            StartAddress.uiValue = AuroraDeskUpdateComm.RECOVER_APPLICATION_ADDFL;
+                            Filedim.uiValue = AuroraDeskUpdateComm.HEADER_LENGTH;
                             break;
                         case 2:
-                            StartAddress.uiValue = 512 * 4120;
-                            Filedim.uiValue = 512;
+                            StartAddress.uiValue = AuroraDeskUpdateComm.DEFAULT_APPLICATION_ADDFL;
+                            Filedim.uiValue = AuroraDeskUpdateComm.HEADER_LENGTH;
                             break;
                         case 3:
-                            StartAddress.uiValue = 0;
-                            Filedim.uiValue = 16;
+                            StartAddress.uiValue = AuroraDeskUpdateComm.CURRENT_APP_HEADER_ADDFL;
+                            Filedim.uiValue = AuroraDeskUpdateComm.CURRENT_APP_HEADER_LENGTH;
                             break;
                     }
 
                     i = 0;
-                    x = ComputeChunks(Filedim.uiValue, 171);
+                    x = ComputeChunks(Filedim.uiValue, AuroraDeskUpdateComm.USB_MAX_DATA);
 
-                    Comm.SendMess(7, StartAddress.bvalue3, StartAddress.bvalue2, StartAddress.bvalue1, StartAddress.bvalue0, 13, Byte2Array(Filedim));
+                    Comm.SendMess(AuroraDeskUpdateComm.ASK_AUR_DESK_FLASH_DATA_BLOCK, StartAddress.bvalue3, StartAddress.bvalue2, StartAddress.bvalue1, StartAddress.bvalue0, AuroraDeskUpdateComm.ASK_AUR_DESK_FLASH_DATA_BLOCK_LENGHT, Byte2Array(Filedim));
                     Comm.guiFlashReadindex = 0;
 
                     while (i < x)
@@ -1979,7 +1979,7 @@ namespace Aurora
         {
             if (ucAux < 3)
             {
-                if (Comm.isCheckCRC16Ok(Comm.gpucFlashReadbuffer, 512) != 0)
+                if (Comm.isCheckCRC16Ok(Comm.gpucFlashReadbuffer, AuroraDeskUpdateComm.HEADER_LENGTH) != 0)
                 {
                     switch (ucAux)
                     {
@@ -2012,7 +2012,7 @@ namespace Aurora
             }
             else
             {
-                if (Comm.isCheckCRC16Ok(Comm.gpucFlashReadbuffer, 16) != 0)
+                if (Comm.isCheckCRC16Ok(Comm.gpucFlashReadbuffer, AuroraDeskUpdateComm.CURRENT_APP_HEADER_LENGTH) != 0)
                 {
                     revisions[3] = ADU_MSG[39] + Comm.gpucFlashReadbuffer[10] + "." + Comm.gpucFlashReadbuffer[11] + ".beta " + Comm.gpucFlashReadbuffer[12] + Comm.gpucFlashReadbuffer[13];
                 }
