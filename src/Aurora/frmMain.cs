@@ -184,7 +184,7 @@ namespace Aurora
         /// round, then Run again.
         /// </summary>
         private RunStatus monitorStatus = RunStatus.Run;
-        private byte[] tmp = new byte[8];
+        private byte[] centralCellBytes = new byte[8];
         /// <summary>
         /// Bytes received but not yet cut into 8-byte frames. Also the lock shared with
         /// tmrCleanUpRx_Tick.
@@ -1119,9 +1119,9 @@ namespace Aurora
             log = new Logging(ref shared);
             try
             {
-                string defaultValue = Registry.Read("Settings", "TCPIP.Address", "127.0.0.1");
-                int defaultInt = int.Parse(Registry.Read("Settings", "TCPIP.Port", "8000"));
-                client = new CMDClient(defaultValue, defaultInt);
+                string tcpAddress = Registry.Read("Settings", "TCPIP.Address", "127.0.0.1");
+                int tcpPort = int.Parse(Registry.Read("Settings", "TCPIP.Port", "8000"));
+                client = new CMDClient(tcpAddress, tcpPort);
             }
             catch
             {
@@ -1278,10 +1278,10 @@ namespace Aurora
                     _lRxBuffer.AddRange(b);
 
                     // Process the data received until we don't have messages anymore
-                    while (_lRxBuffer.Count >= 8)
+                    while (_lRxBuffer.Count >= RX_LEN)
                     {
                         // Strip the data received and fill the frame with the data received over serial port
-                        List<byte> frame = _lRxBuffer.GetRange(0, 8);
+                        List<byte> frame = _lRxBuffer.GetRange(0, RX_LEN);
                         StringBuilder sb = new StringBuilder();
                         for (int i = 0; i < frame.Count; i++)
                         {
@@ -1291,7 +1291,7 @@ namespace Aurora
                         // Frames are not checked here. AnalyzeRxMessage drops a frame whose CRC
                         // does not match, and the waiting sender then runs into its timeout.
                         BeginInvoke(new DelegateAnalyzeMsg(AnalyzeRxMessage), new object[] { frame.ToArray() });
-                        _lRxBuffer.RemoveRange(0, 8);
+                        _lRxBuffer.RemoveRange(0, RX_LEN);
                     }
                 }
                 #endregion
@@ -1987,7 +1987,7 @@ namespace Aurora
                 while (txQueue.Count > 0)
                 {
                     txMessageStruct tmpMessage;
-                    tmpMessage = (txMessageStruct)txQueue.Dequeue();
+                    tmpMessage = txQueue.Dequeue();
                     // Makes Interprete decode the reply as this command. The address is taken from
                     // the command's own first byte.
                     shared.currentCommand = tmpMessage;
@@ -2855,7 +2855,7 @@ namespace Aurora
                                 // bytes in all. Example: pointer 400 and address 392 give slot
                                 // 363. Pointer 8 and address 1460 wrap to (8 - 1460 + 1464) / 4 =
                                 // 3, which is slot 362.
-                                nTemp = (int)(shared.currentCommand.message[2] * 256 + shared.currentCommand.message[3]);
+                                nTemp = shared.currentCommand.message[2] * 256 + shared.currentCommand.message[3];
                                 if (shared.inverters[inverterIndex].EEStartAddress >= nTemp)
                                 {
                                     lTemp = 365 - ((shared.inverters[inverterIndex].EEStartAddress - (long)nTemp) / 4);
@@ -2912,7 +2912,7 @@ namespace Aurora
                             // arrive in order.
                             int registerLength;
                             registerLength = shared.inverters[inverterIndex].IsCentral ? 8 : 4;
-                            nTemp = (int)(shared.currentCommand.message[2] * 256 + shared.currentCommand.message[3]);
+                            nTemp = shared.currentCommand.message[2] * 256 + shared.currentCommand.message[3];
                             long adr;       // Target address
                             long eeInv;  // Inverter Address
                             if (shared.inverters[inverterIndex].IsCentral)
@@ -2949,14 +2949,14 @@ namespace Aurora
                             {
                                 if (shared.inverters[inverterIndex].IsCentral)
                                 {
-                                    // Bytes are gathered in tmp at their position. The value is
+                                    // Bytes are gathered in centralCellBytes at their position. The value is
                                     // converted only once byte 7 arrives, read as a little-endian
                                     // double.
-                                    tmp[(byte)shared.currentCommand.extraInfo] = MessageReceived[2];
+                                    centralCellBytes[(byte)shared.currentCommand.extraInfo] = MessageReceived[2];
                                     switch ((byte)shared.currentCommand.extraInfo)
                                     {
                                         case 7:
-                                            shared.inverters[inverterIndex].energyHarvesting[lTemp].Value = shared.inverters[inverterIndex].ConvertNew12Kw(BitConverter.ToDouble(tmp, 0));
+                                            shared.inverters[inverterIndex].energyHarvesting[lTemp].Value = shared.inverters[inverterIndex].ConvertNew12Kw(BitConverter.ToDouble(centralCellBytes, 0));
                                             shared.inverters[inverterIndex].energyHarvesting[lTemp].Date = DateTime.Today.AddDays(-lTemp);
                                             break;
                                     }
@@ -3244,7 +3244,7 @@ namespace Aurora
                     case "Read RISOEN":
                         // Stored inverted: a non-zero byte 2 gives false. No status byte is
                         // checked.
-                        shared.inverters[inverterIndex].RISOEN = !((bool)(MessageReceived[2] != 0));
+                        shared.inverters[inverterIndex].RISOEN = !(MessageReceived[2] != 0);
                         break;
                     case "Variable: SW sub-version (A)":
                         if (MessageReceived[0] == 0)
@@ -3272,7 +3272,7 @@ namespace Aurora
                         }
                         break;
                     case "Read SW sub-version":
-                        shared.inverters[inverterIndex].SubVersion = (byte)MessageReceived[2];
+                        shared.inverters[inverterIndex].SubVersion = MessageReceived[2];
                         break;
                     case "Toggle service mode":
                         if (MessageReceived[0] == 0)
@@ -3283,7 +3283,7 @@ namespace Aurora
                     case "Launch ENEL auto-test":
                         if (MessageReceived[0] == 0)
                         {
-                            shared.inverters[inverterIndex].TestStatus = (byte)MessageReceived[2];
+                            shared.inverters[inverterIndex].TestStatus = MessageReceived[2];
                         }
                         else
                         {
@@ -3762,9 +3762,7 @@ namespace Aurora
         /// </summary>
         private void AnalyzeRxMessage(byte[] MessageReceived)
         {
-            // Reply frame length, the same value as RX_LEN.
-            int num = 8;
-            if (Crc16Static.CalcCrc16(MessageReceived, num))
+            if (Crc16Static.CalcCrc16(MessageReceived, RX_LEN))
             {
                 Interprete(MessageReceived);
                 // The timer restarts on every valid frame, so the receive LED stays lit during
@@ -5118,44 +5116,44 @@ namespace Aurora
                 try
                 {
                     Thread.Sleep(preferences.SamplingTime);
-                    int addr;
+                    int index;
                     byte iPR;      // Index Comb in Rack
                     // Measurement Studio charts take time as a double. It is taken once per
                     // sample, so every edit-form point of one sample shares the same x.
                     double pnt_x = (double)NationalInstruments.DataConverter.Convert(DateTime.Now, typeof(double));
-                    for (addr = 0; addr < shared.inverters.Count; addr++)
+                    for (index = 0; index < shared.inverters.Count; index++)
                     {
-                        if (!shared.inverters[addr].IsRack)
+                        if (!shared.inverters[index].IsRack)
                         {
                             // GENERIC COMM
-                            Chart.CreateChart("Inverter #" + shared.inverters[addr].Address.ToString() + " - mnuPower", Chart.chartsPath + "\\P" + shared.inverters[addr].Address.ToString() + ".tmp", "W", System.Drawing.Color.Gold);
-                            Chart.AddPointToChart(Chart.chartsPath + "\\P" + shared.inverters[addr].Address.ToString() + ".tmp", shared.inverters[addr].Power, DateTime.Now);
-                            Chart.CreateChart("Inverter #" + shared.inverters[addr].Address.ToString() + " - mnuTodayEnergy", Chart.chartsPath + "\\E" + shared.inverters[addr].Address.ToString() + ".tmp", "Wh", System.Drawing.Color.DeepSkyBlue);
-                            Chart.AddPointToChart(Chart.chartsPath + "\\E" + shared.inverters[addr].Address.ToString() + ".tmp", shared.inverters[addr].DailyEnergy, DateTime.Now);
-                            Chart.CreateChart("Inverter #" + shared.inverters[addr].Address.ToString() + " - mnuVoltage", Chart.chartsPath + "\\V" + shared.inverters[addr].Address.ToString() + ".tmp", "V", System.Drawing.Color.LimeGreen);
-                            Chart.AddPointToChart(Chart.chartsPath + "\\V" + shared.inverters[addr].Address.ToString() + ".tmp", shared.inverters[addr].Voltage, DateTime.Now);
-                            Chart.CreateChart("Inverter #" + shared.inverters[addr].Address.ToString() + " - mnuCurrent", Chart.chartsPath + "\\C" + shared.inverters[addr].Address.ToString() + ".tmp", "A", System.Drawing.Color.Violet);
-                            Chart.AddPointToChart(Chart.chartsPath + "\\C" + shared.inverters[addr].Address.ToString() + ".tmp", shared.inverters[addr].Current, DateTime.Now);
+                            Chart.CreateChart("Inverter #" + shared.inverters[index].Address.ToString() + " - mnuPower", Chart.chartsPath + "\\P" + shared.inverters[index].Address.ToString() + ".tmp", "W", System.Drawing.Color.Gold);
+                            Chart.AddPointToChart(Chart.chartsPath + "\\P" + shared.inverters[index].Address.ToString() + ".tmp", shared.inverters[index].Power, DateTime.Now);
+                            Chart.CreateChart("Inverter #" + shared.inverters[index].Address.ToString() + " - mnuTodayEnergy", Chart.chartsPath + "\\E" + shared.inverters[index].Address.ToString() + ".tmp", "Wh", System.Drawing.Color.DeepSkyBlue);
+                            Chart.AddPointToChart(Chart.chartsPath + "\\E" + shared.inverters[index].Address.ToString() + ".tmp", shared.inverters[index].DailyEnergy, DateTime.Now);
+                            Chart.CreateChart("Inverter #" + shared.inverters[index].Address.ToString() + " - mnuVoltage", Chart.chartsPath + "\\V" + shared.inverters[index].Address.ToString() + ".tmp", "V", System.Drawing.Color.LimeGreen);
+                            Chart.AddPointToChart(Chart.chartsPath + "\\V" + shared.inverters[index].Address.ToString() + ".tmp", shared.inverters[index].Voltage, DateTime.Now);
+                            Chart.CreateChart("Inverter #" + shared.inverters[index].Address.ToString() + " - mnuCurrent", Chart.chartsPath + "\\C" + shared.inverters[index].Address.ToString() + ".tmp", "A", System.Drawing.Color.Violet);
+                            Chart.AddPointToChart(Chart.chartsPath + "\\C" + shared.inverters[index].Address.ToString() + ".tmp", shared.inverters[index].Current, DateTime.Now);
                             // COMM PV1
-                            Chart.CreateChart("Inverter #" + shared.inverters[addr].Address.ToString() + " - PV1 - mnuVoltage", Chart.chartsPath + "\\PVA1V" + shared.inverters[addr].Address.ToString() + ".tmp", "V", System.Drawing.Color.LimeGreen);
-                            Chart.AddPointToChart(Chart.chartsPath + "\\PVA1V" + shared.inverters[addr].Address.ToString() + ".tmp", shared.inverters[addr].Inp1Voltage, DateTime.Now);
-                            Chart.CreateChart("Inverter #" + shared.inverters[addr].Address.ToString() + " - PV1 - mnuPower", Chart.chartsPath + "\\PVA1P" + shared.inverters[addr].Address.ToString() + ".tmp", "W", System.Drawing.Color.Red);
-                            Chart.AddPointToChart(Chart.chartsPath + "\\PVA1P" + shared.inverters[addr].Address.ToString() + ".tmp", shared.inverters[addr].Inp1Power, DateTime.Now);
-                            Chart.CreateChart("Inverter #" + shared.inverters[addr].Address.ToString() + " - PV1 - mnuCurrent", Chart.chartsPath + "\\PVA1C" + shared.inverters[addr].Address.ToString() + ".tmp", "A", System.Drawing.Color.Violet);
-                            Chart.AddPointToChart(Chart.chartsPath + "\\PVA1C" + shared.inverters[addr].Address.ToString() + ".tmp", shared.inverters[addr].Inp1Current, DateTime.Now);
+                            Chart.CreateChart("Inverter #" + shared.inverters[index].Address.ToString() + " - PV1 - mnuVoltage", Chart.chartsPath + "\\PVA1V" + shared.inverters[index].Address.ToString() + ".tmp", "V", System.Drawing.Color.LimeGreen);
+                            Chart.AddPointToChart(Chart.chartsPath + "\\PVA1V" + shared.inverters[index].Address.ToString() + ".tmp", shared.inverters[index].Inp1Voltage, DateTime.Now);
+                            Chart.CreateChart("Inverter #" + shared.inverters[index].Address.ToString() + " - PV1 - mnuPower", Chart.chartsPath + "\\PVA1P" + shared.inverters[index].Address.ToString() + ".tmp", "W", System.Drawing.Color.Red);
+                            Chart.AddPointToChart(Chart.chartsPath + "\\PVA1P" + shared.inverters[index].Address.ToString() + ".tmp", shared.inverters[index].Inp1Power, DateTime.Now);
+                            Chart.CreateChart("Inverter #" + shared.inverters[index].Address.ToString() + " - PV1 - mnuCurrent", Chart.chartsPath + "\\PVA1C" + shared.inverters[index].Address.ToString() + ".tmp", "A", System.Drawing.Color.Violet);
+                            Chart.AddPointToChart(Chart.chartsPath + "\\PVA1C" + shared.inverters[index].Address.ToString() + ".tmp", shared.inverters[index].Inp1Current, DateTime.Now);
                             // COMM PV2
-                            Chart.CreateChart("Inverter #" + shared.inverters[addr].Address.ToString() + " - PV2 - mnuVoltage", Chart.chartsPath + "\\PVA2V" + shared.inverters[addr].Address.ToString() + ".tmp", "V", System.Drawing.Color.LimeGreen);
-                            Chart.AddPointToChart(Chart.chartsPath + "\\PVA2V" + shared.inverters[addr].Address.ToString() + ".tmp", shared.inverters[addr].Inp2Voltage, DateTime.Now);
-                            Chart.CreateChart("Inverter #" + shared.inverters[addr].Address.ToString() + " - PV2 - mnuPower", Chart.chartsPath + "\\PVA2P" + shared.inverters[addr].Address.ToString() + ".tmp", "W", System.Drawing.Color.Red);
-                            Chart.AddPointToChart(Chart.chartsPath + "\\PVA2P" + shared.inverters[addr].Address.ToString() + ".tmp", shared.inverters[addr].Inp2Power, DateTime.Now);
-                            Chart.CreateChart("Inverter #" + shared.inverters[addr].Address.ToString() + " - PV2 - mnuCurrent", Chart.chartsPath + "\\PVA2C" + shared.inverters[addr].Address.ToString() + ".tmp", "A", System.Drawing.Color.Violet);
-                            Chart.AddPointToChart(Chart.chartsPath + "\\PVA2C" + shared.inverters[addr].Address.ToString() + ".tmp", shared.inverters[addr].Inp2Current, DateTime.Now);
-                            Chart.CreateChart("Inverter #" + shared.inverters[addr].Address.ToString() + " - lblTempTI", Chart.chartsPath + "\\TI" + shared.inverters[addr].Address.ToString() + ".tmp", "°C", System.Drawing.Color.Magenta);
-                            Chart.AddPointToChart(Chart.chartsPath + "\\TI" + shared.inverters[addr].Address.ToString() + ".tmp", shared.inverters[addr].ITemperature, DateTime.Now);
-                            Chart.CreateChart("Inverter #" + shared.inverters[addr].Address.ToString() + " - lblGenFreqT", Chart.chartsPath + "\\WGF" + shared.inverters[addr].Address.ToString() + ".tmp", "Hz", System.Drawing.Color.MediumSpringGreen);
-                            Chart.AddPointToChart(Chart.chartsPath + "\\WGF" + shared.inverters[addr].Address.ToString() + ".tmp", shared.inverters[addr].WindGenFreq, DateTime.Now);
+                            Chart.CreateChart("Inverter #" + shared.inverters[index].Address.ToString() + " - PV2 - mnuVoltage", Chart.chartsPath + "\\PVA2V" + shared.inverters[index].Address.ToString() + ".tmp", "V", System.Drawing.Color.LimeGreen);
+                            Chart.AddPointToChart(Chart.chartsPath + "\\PVA2V" + shared.inverters[index].Address.ToString() + ".tmp", shared.inverters[index].Inp2Voltage, DateTime.Now);
+                            Chart.CreateChart("Inverter #" + shared.inverters[index].Address.ToString() + " - PV2 - mnuPower", Chart.chartsPath + "\\PVA2P" + shared.inverters[index].Address.ToString() + ".tmp", "W", System.Drawing.Color.Red);
+                            Chart.AddPointToChart(Chart.chartsPath + "\\PVA2P" + shared.inverters[index].Address.ToString() + ".tmp", shared.inverters[index].Inp2Power, DateTime.Now);
+                            Chart.CreateChart("Inverter #" + shared.inverters[index].Address.ToString() + " - PV2 - mnuCurrent", Chart.chartsPath + "\\PVA2C" + shared.inverters[index].Address.ToString() + ".tmp", "A", System.Drawing.Color.Violet);
+                            Chart.AddPointToChart(Chart.chartsPath + "\\PVA2C" + shared.inverters[index].Address.ToString() + ".tmp", shared.inverters[index].Inp2Current, DateTime.Now);
+                            Chart.CreateChart("Inverter #" + shared.inverters[index].Address.ToString() + " - lblTempTI", Chart.chartsPath + "\\TI" + shared.inverters[index].Address.ToString() + ".tmp", "°C", System.Drawing.Color.Magenta);
+                            Chart.AddPointToChart(Chart.chartsPath + "\\TI" + shared.inverters[index].Address.ToString() + ".tmp", shared.inverters[index].ITemperature, DateTime.Now);
+                            Chart.CreateChart("Inverter #" + shared.inverters[index].Address.ToString() + " - lblGenFreqT", Chart.chartsPath + "\\WGF" + shared.inverters[index].Address.ToString() + ".tmp", "Hz", System.Drawing.Color.MediumSpringGreen);
+                            Chart.AddPointToChart(Chart.chartsPath + "\\WGF" + shared.inverters[index].Address.ToString() + ".tmp", shared.inverters[index].WindGenFreq, DateTime.Now);
                             string tmp;
-                            if (shared.inverters[addr].Type == 3 || shared.inverters[addr].Type == 5)
+                            if (shared.inverters[index].Type == 3 || shared.inverters[index].Type == 5)
                             {
                                 tmp = "lblTempTB";
                             }
@@ -5163,61 +5161,61 @@ namespace Aurora
                             {
                                 tmp = "lblTempTINT";
                             }
-                            Chart.CreateChart("Inverter #" + shared.inverters[addr].Address.ToString() + " - " + tmp, Chart.chartsPath + "\\TB" + shared.inverters[addr].Address.ToString() + ".tmp", "°C", System.Drawing.Color.Magenta);
-                            Chart.AddPointToChart(Chart.chartsPath + "\\TB" + shared.inverters[addr].Address.ToString() + ".tmp", shared.inverters[addr].BTemperature, DateTime.Now);
+                            Chart.CreateChart("Inverter #" + shared.inverters[index].Address.ToString() + " - " + tmp, Chart.chartsPath + "\\TB" + shared.inverters[index].Address.ToString() + ".tmp", "°C", System.Drawing.Color.Magenta);
+                            Chart.AddPointToChart(Chart.chartsPath + "\\TB" + shared.inverters[index].Address.ToString() + ".tmp", shared.inverters[index].BTemperature, DateTime.Now);
                         }
                         else
                         {
                             // GENERIC COMMUNICATION
-                            Chart.CreateChart("Rack #" + addr.ToString() + " - mnuPower", Chart.chartsPath + "\\PR" + addr.ToString() + ".tmp", "W", System.Drawing.Color.Gold);
-                            Chart.AddPointToChart(Chart.chartsPath + "\\PR" + addr.ToString() + ".tmp", shared.inverters[addr].Power, DateTime.Now);
+                            Chart.CreateChart("Rack #" + index.ToString() + " - mnuPower", Chart.chartsPath + "\\PR" + index.ToString() + ".tmp", "W", System.Drawing.Color.Gold);
+                            Chart.AddPointToChart(Chart.chartsPath + "\\PR" + index.ToString() + ".tmp", shared.inverters[index].Power, DateTime.Now);
 
                             // COMBINER - ANALOG INPUTS
                             for (iPR = 0; iPR < 12; iPR++)
                             {
-                                if (shared.inverters[addr].Combs[iPR].Present)
+                                if (shared.inverters[index].Combs[iPR].Present)
                                 {
                                     // Only analog inputs flagged in AnIrr are charted, and only
                                     // for combs that are present.
                                     for (byte j = 0; j < 4; j++)
                                     {
-                                        if (shared.inverters[addr].AnIrr[j])
+                                        if (shared.inverters[index].AnIrr[j])
                                         {
-                                            Chart.CreateChart("Rack #" + addr.ToString() + " - SC #" + (iPR + 1) + " " + shared.inverters[addr].AnTags[j], Chart.chartsPath + "\\RK" + addr.ToString() + "_SC" + (iPR + 1) + "_AI" + (j + 1) + ".tmp", "", System.Drawing.Color.Aqua);
-                                            Chart.AddPointToChart(Chart.chartsPath + "\\RK" + addr.ToString() + "_SC" + (iPR + 1) + "_AI" + (j + 1) + ".tmp", shared.inverters[addr].Combs[iPR].AnalogIn[j], DateTime.Now);
+                                            Chart.CreateChart("Rack #" + index.ToString() + " - SC #" + (iPR + 1) + " " + shared.inverters[index].AnTags[j], Chart.chartsPath + "\\RK" + index.ToString() + "_SC" + (iPR + 1) + "_AI" + (j + 1) + ".tmp", "", System.Drawing.Color.Aqua);
+                                            Chart.AddPointToChart(Chart.chartsPath + "\\RK" + index.ToString() + "_SC" + (iPR + 1) + "_AI" + (j + 1) + ".tmp", shared.inverters[index].Combs[iPR].AnalogIn[j], DateTime.Now);
                                         }
                                     }
                                 }
                             }
                         }
                         // Update Edit Form
-                        if (Chart.ChartExist(shared.frmMyEditModule) && addr == shared.frmMyEditModule.Index)
+                        if (Chart.ChartExist(shared.frmMyEditModule) && index == shared.frmMyEditModule.Index)
                         {
-                            shared.frmMyEditModule.AddPoint(pnt_x, shared.inverters[addr].Power);
-                            shared.frmMyEditModule.AddPoint(pnt_x, shared.inverters[addr].DailyEnergy, 1);
-                            shared.frmMyEditModule.AddPoint(pnt_x, shared.inverters[addr].Inp1Voltage, 2);
-                            shared.frmMyEditModule.AddPoint(pnt_x, shared.inverters[addr].Inp1Power, 3);
-                            shared.frmMyEditModule.AddPoint(pnt_x, shared.inverters[addr].Inp2Voltage, 4);
-                            shared.frmMyEditModule.AddPoint(pnt_x, shared.inverters[addr].Inp2Power, 5);
-                            shared.frmMyEditModule.AddPoint(pnt_x, shared.inverters[addr].WindGenFreq, 6);
+                            shared.frmMyEditModule.AddPoint(pnt_x, shared.inverters[index].Power);
+                            shared.frmMyEditModule.AddPoint(pnt_x, shared.inverters[index].DailyEnergy, 1);
+                            shared.frmMyEditModule.AddPoint(pnt_x, shared.inverters[index].Inp1Voltage, 2);
+                            shared.frmMyEditModule.AddPoint(pnt_x, shared.inverters[index].Inp1Power, 3);
+                            shared.frmMyEditModule.AddPoint(pnt_x, shared.inverters[index].Inp2Voltage, 4);
+                            shared.frmMyEditModule.AddPoint(pnt_x, shared.inverters[index].Inp2Power, 5);
+                            shared.frmMyEditModule.AddPoint(pnt_x, shared.inverters[index].WindGenFreq, 6);
                         }
-                        if (Chart.ChartExist(shared.frmMyEditCentral) && addr == shared.frmMyEditCentral.Index)
+                        if (Chart.ChartExist(shared.frmMyEditCentral) && index == shared.frmMyEditCentral.Index)
                         {
-                            shared.frmMyEditCentral.AddPoint(pnt_x, shared.inverters[addr].Power);
-                            shared.frmMyEditCentral.AddPoint(pnt_x, shared.inverters[addr].DailyEnergy, 1);
-                            shared.frmMyEditCentral.AddPoint(pnt_x, shared.inverters[addr].Inp1Voltage, 2);
-                            shared.frmMyEditCentral.AddPoint(pnt_x, shared.inverters[addr].Inp1Power, 3);
+                            shared.frmMyEditCentral.AddPoint(pnt_x, shared.inverters[index].Power);
+                            shared.frmMyEditCentral.AddPoint(pnt_x, shared.inverters[index].DailyEnergy, 1);
+                            shared.frmMyEditCentral.AddPoint(pnt_x, shared.inverters[index].Inp1Voltage, 2);
+                            shared.frmMyEditCentral.AddPoint(pnt_x, shared.inverters[index].Inp1Power, 3);
                         }
-                        if (Chart.ChartExist(shared.frmMyEditRack) && addr == shared.frmMyEditRack.Index)
+                        if (Chart.ChartExist(shared.frmMyEditRack) && index == shared.frmMyEditRack.Index)
                         {
-                            shared.frmMyEditRack.AddPoint(pnt_x, shared.inverters[addr].Power, 0, -1);
-                            for (iPR = 0; iPR < shared.inverters[addr].Combs.Length; iPR++)
+                            shared.frmMyEditRack.AddPoint(pnt_x, shared.inverters[index].Power, 0, -1);
+                            for (iPR = 0; iPR < shared.inverters[index].Combs.Length; iPR++)
                             {
                                 for (byte k = 0; k < 4; k++)
                                 {
-                                    if (shared.inverters[addr].Combs[iPR].Present && shared.inverters[addr].AnIrr[k])
+                                    if (shared.inverters[index].Combs[iPR].Present && shared.inverters[index].AnIrr[k])
                                     {
-                                        shared.frmMyEditRack.AddPoint(pnt_x, shared.inverters[addr].Combs[iPR].AnalogIn[k], iPR, k);
+                                        shared.frmMyEditRack.AddPoint(pnt_x, shared.inverters[index].Combs[iPR].AnalogIn[k], iPR, k);
                                     }
                                 }
                             }
