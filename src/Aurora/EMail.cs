@@ -258,7 +258,7 @@ namespace Aurora
                 myMessage.From = new MailAddress(mySenderAddress == "" ? "communicator@mailer.example" : mySenderAddress, mySender == "" ? "Aurora Communicator" : mySender);
                 myMessage.IsBodyHtml = true;
 
-                myMessage.Body += "<html><head><style type=\"text/css\">\r\ntable,td { border: 1px solid #CCCCCC; border-collapse: collapse; font : 12px Tahoma, Verdana, Helvetica, sans-serif; }\r\ntable { border:none; border:1px solid #CCCCCC; }\r\ntbody th { background: #FFFFFF; color: #666666; padding: 5px 10px; border-left: 1px solid #CCCCCC; }\r\nthead th { background: #666666; color: #FFFFFF; padding: 5px 10px; border-left: 1px solid #CCCCCC; }\r\ntbody th { background: #FAFAFA; border-top : 1px solid #CCCCCC; text-align : left; font-weight: normal; }\r\ntbody tr td { padding: 5px 10px; color: #666666; }\r\ntfoot td,tfoot th { border-left: none; border-top: 1px solid #CCCCCC; padding: 4px; background: #666666; color: #FFFFFF; }\r\n</style></head>\r\n";
+                myMessage.Body += "<html>" + MAIL_HEADER;
                 // Localized strings go through HTML() so "&" and accented letters survive in the
                 // HTML body.
                 myMessage.Body += "<body style=\"font: 12px Tahoma, Verdana, Helvetica, sans-serif; color: #666666;\">" + HTML(rm.GetString("MSG_MAIL_NO_REPLY")) + "<br /><br />\r\n";
@@ -347,16 +347,16 @@ namespace Aurora
                     }
                 }
                 
-                SmtpClient mySMTPClick = new SmtpClient(mySMTP);
+                SmtpClient smtpClient = new SmtpClient(mySMTP);
                 // Credentials are set only when authentication is on. Without them the client
                 // sends with no login.
-                if (myAuthentication) mySMTPClick.Credentials = new System.Net.NetworkCredential(myUsername, myPassword);
-                if (mySSL) mySMTPClick.EnableSsl = true;
+                if (myAuthentication) smtpClient.Credentials = new System.Net.NetworkCredential(myUsername, myPassword);
+                if (mySSL) smtpClient.EnableSsl = true;
                 // The stored port is applied only when PortDefault is false. Otherwise the
                 // SmtpClient keeps its own default port.
-                if (!myPortDefault) mySMTPClick.Port = myPort;                 
+                if (!myPortDefault) smtpClient.Port = myPort;                 
                 
-                mySMTPClick.Send(myMessage);
+                smtpClient.Send(myMessage);
                 }
                 
 
@@ -415,7 +415,7 @@ namespace Aurora
                 myMessage.IsBodyHtml = true;
 
                 myMessage.Body +=
-                    "<html><head><style type=\"text/css\">\r\ntable,td { border: 1px solid #CCCCCC; border-collapse: collapse; font : 12px Tahoma, Verdana, Helvetica, sans-serif; }\r\ntable { border:none; border:1px solid #CCCCCC; }\r\ntbody th { background: #FFFFFF; color: #666666; padding: 5px 10px; border-left: 1px solid #CCCCCC; }\r\nthead th { background: #666666; color: #FFFFFF; padding: 5px 10px; border-left: 1px solid #CCCCCC; }\r\ntbody th { background: #FAFAFA; border-top : 1px solid #CCCCCC; text-align : left; font-weight: normal; }\r\ntbody tr td { padding: 5px 10px; color: #666666; }\r\ntfoot td,tfoot th { border-left: none; border-top: 1px solid #CCCCCC; padding: 4px; background: #666666; color: #FFFFFF; }\r\n</style></head>\r\n";
+                    "<html>" + MAIL_HEADER;
                 myMessage.Body += "<body style=\"font: 12px Tahoma, Verdana, Helvetica, sans-serif; color: #666666;\">" + HTML(rm.GetString("MSG_MAIL_NO_REPLY")) + "<br /><br />\r\n";
 
                 myMessage.Body +=
@@ -431,12 +431,12 @@ namespace Aurora
 
                 myMessage.Body += "</body></html>\r\n";
 
-                SmtpClient mySMTPClick = new SmtpClient(mySMTP);
-                if (myAuthentication) mySMTPClick.Credentials = new System.Net.NetworkCredential(myUsername, myPassword);
-                if (mySSL) mySMTPClick.EnableSsl = true;
-                if (!myPortDefault) mySMTPClick.Port = myPort;
+                SmtpClient smtpClient = new SmtpClient(mySMTP);
+                if (myAuthentication) smtpClient.Credentials = new System.Net.NetworkCredential(myUsername, myPassword);
+                if (mySSL) smtpClient.EnableSsl = true;
+                if (!myPortDefault) smtpClient.Port = myPort;
 
-                mySMTPClick.Send(myMessage);
+                smtpClient.Send(myMessage);
 
             }
             catch { }
@@ -462,7 +462,7 @@ namespace Aurora
                 myMessage.IsBodyHtml = true;
         
                 myMessage.Body +=
-                    "<html><head><style type=\"text/css\">\r\ntable,td { border: 1px solid #CCCCCC; border-collapse: collapse; font : 12px Tahoma, Verdana, Helvetica, sans-serif; }\r\ntable { border:none; border:1px solid #CCCCCC; }\r\ntbody th { background: #FFFFFF; color: #666666; padding: 5px 10px; border-left: 1px solid #CCCCCC; }\r\nthead th { background: #666666; color: #FFFFFF; padding: 5px 10px; border-left: 1px solid #CCCCCC; }\r\ntbody th { background: #FAFAFA; border-top : 1px solid #CCCCCC; text-align : left; font-weight: normal; }\r\ntbody tr td { padding: 5px 10px; color: #666666; }\r\ntfoot td,tfoot th { border-left: none; border-top: 1px solid #CCCCCC; padding: 4px; background: #666666; color: #FFFFFF; }\r\n</style></head>\r\n";
+                    "<html>" + MAIL_HEADER;
                 myMessage.Body += "<body style=\"font: 12px Tahoma, Verdana, Helvetica, sans-serif; color: #666666;\">" + HTML(rm.GetString("MSG_MAIL_NO_REPLY")) + "<br /><br />\r\n";
 
                 myMessage.Body +=
@@ -480,12 +480,12 @@ namespace Aurora
                 // shows the no-answer text instead of an alarm code.
                 myMessage.Body += "</body></html>\r\n";
 
-                SmtpClient mySMTPClick = new SmtpClient(mySMTP);
-                if (myAuthentication) mySMTPClick.Credentials = new System.Net.NetworkCredential(myUsername, myPassword);
-                if (mySSL) mySMTPClick.EnableSsl = true;
-                if (!myPortDefault) mySMTPClick.Port = myPort;
+                SmtpClient smtpClient = new SmtpClient(mySMTP);
+                if (myAuthentication) smtpClient.Credentials = new System.Net.NetworkCredential(myUsername, myPassword);
+                if (mySSL) smtpClient.EnableSsl = true;
+                if (!myPortDefault) smtpClient.Port = myPort;
 
-                mySMTPClick.Send(myMessage);
+                smtpClient.Send(myMessage);
 
             }
             catch { }

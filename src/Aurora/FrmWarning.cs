@@ -153,7 +153,7 @@ namespace Aurora
             pgbProgress.Value = i;
             // The percentage covers the range from Minimum to Maximum. With Maximum 1200 and Value
             // 300, it shows 25%.
-            lblPerc.Text = (System.Math.Round((double)((pgbProgress.Value - pgbProgress.Minimum) / (double)(pgbProgress.Maximum - pgbProgress.Minimum) * 100)).ToString() + "%");
+            lblPerc.Text = (System.Math.Round((pgbProgress.Value - pgbProgress.Minimum) / (double)(pgbProgress.Maximum - pgbProgress.Minimum) * 100).ToString() + "%");
         }
         // ---------------------------------------------------------------------------
         private void SetStatus(string value)
@@ -418,8 +418,8 @@ namespace Aurora
                     {
                         // Central codes are folded into the common codes, so the "Alarm_" resource
                         // lookup and GetAlarmCode serve both families. Code 255 means there is no
-                        // common code. It skips the lookup at 603, so the description is only what
-                        // this switch sets.
+                        // common code. It skips the "Alarm_" resource lookup below, so the
+                        // description is only what this switch sets.
                         switch (InvEvent.bytes[0])
                         {
                             case 1:

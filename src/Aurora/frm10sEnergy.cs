@@ -357,7 +357,7 @@ namespace Aurora
                 StreamReader f = new StreamReader(@"c:\test.txt");
                 while (!f.EndOfStream)
                 {
-                    eeprom[i] = (byte)byte.Parse(f.ReadLine());
+                    eeprom[i] = byte.Parse(f.ReadLine());
                     i++;
                 }
             }
@@ -370,7 +370,7 @@ namespace Aurora
             i = start;
             int ii = start;
 
-            double poweratten = (double)6.2;
+            double poweratten = 6.2;
 
             if (myInverter != null)
             {
@@ -396,7 +396,7 @@ namespace Aurora
                     case "6":
                     case "H":
                     case "h":
-                        poweratten = (double)6.2;
+                        poweratten = 6.2;
                         break;
                     default:
                         poweratten = 1.885;
@@ -427,17 +427,17 @@ namespace Aurora
                         buffer[0] = eeprom[NextI(i, 5)];
 
                         DateTime date = shared.DefaultDate.AddSeconds(BitConverter.ToInt64(buffer, 0));
-                        ScatterPlot reader;
-                        reader = new ScatterPlot();
-                        scatterGraph1.Plots.Add(reader);
-                        reader.FillMode = PlotFillMode.ToBase;
-                        reader.FillToBaseColor = Color.DeepSkyBlue;
-                        reader.FillToBaseStyle = NationalInstruments.UI.FillStyle.VerticalGradient;
-                        reader.HistoryCapacity = 10000;
-                        reader.LineColor = Color.Aqua;
-                        reader.LineToBaseColor = Color.Aqua;
-                        reader.XAxis = xAxis1;
-                        reader.YAxis = yAxis1;
+                        ScatterPlot sessionPlot;
+                        sessionPlot = new ScatterPlot();
+                        scatterGraph1.Plots.Add(sessionPlot);
+                        sessionPlot.FillMode = PlotFillMode.ToBase;
+                        sessionPlot.FillToBaseColor = Color.DeepSkyBlue;
+                        sessionPlot.FillToBaseStyle = NationalInstruments.UI.FillStyle.VerticalGradient;
+                        sessionPlot.HistoryCapacity = 10000;
+                        sessionPlot.LineColor = Color.Aqua;
+                        sessionPlot.LineToBaseColor = Color.Aqua;
+                        sessionPlot.XAxis = xAxis1;
+                        sessionPlot.YAxis = yAxis1;
 
 
 
@@ -448,10 +448,9 @@ namespace Aurora
                         // sample and wraps across the buffer end. Example: end 106 and ii 126 give
                         // 20 bytes, so diff is 10: eleven samples, the newest at date + 100 s.
                         int end = NextI(i, 6);
-                        int max = ii;
-                        double diff = (double)(max - end);
+                        double diff = (double)(ii - end);
                         if (diff < 0) diff = diff + eeprom.Length;
-                        diff = (double)diff / 2;
+                        diff = diff / 2;
 
                         // A session whose first sample word is 0xFFFF adds no points, though its
                         // empty plot has already been added.
@@ -462,7 +461,7 @@ namespace Aurora
                             // sample of each session, and export skips them.
                             Point p = new Point(localtime.AddSeconds(-1), 0, true);
                             values.Add(p);
-                            reader.PlotXYAppend(p.Time, p.Value);
+                            sessionPlot.PlotXYAppend(p.Time, p.Value);
                             while (diff >= 0)
                             {
                                 // Samples are big-endian 16-bit raw counts, and 0xFFFF ends the
@@ -477,14 +476,14 @@ namespace Aurora
 
                                 p = new Point(localtime, value);
                                 values.Add(p);
-                                reader.PlotXYAppend(p.Time, p.Value);
+                                sessionPlot.PlotXYAppend(p.Time, p.Value);
                                 if (diff == 0)
                                 {
                                     localtime = date.AddSeconds(diff * 10);
                                     p = new Point(localtime, 0, true);
                                     p.Time++;
                                     values.Add(p);
-                                    reader.PlotXYAppend(p.Time, p.Value);
+                                    sessionPlot.PlotXYAppend(p.Time, p.Value);
                                 }
                                
                                 ii = NextI(ii, -2);
@@ -607,7 +606,7 @@ namespace Aurora
         private void cmdExport_Click(object sender, System.EventArgs e)
         {
             StreamWriter sw = null;
-            string villa;
+            string line;
             string separator;
             Encoding enc = Encoding.UTF8;
 
@@ -647,11 +646,11 @@ namespace Aurora
                         // format, so decimal separators follow the machine settings, not the
                         // chosen separator.
                         if (((Point)values[i]).DoNotAdd) continue;
-                        villa = "";
-                        villa = villa + ((Point)values[i]).RealTime.ToString();
-                        villa = villa + separator;
-                        villa = villa + ((Point)values[i]).Value.ToString("");
-                        sw.WriteLine(villa);
+                        line = "";
+                        line = line + ((Point)values[i]).RealTime.ToString();
+                        line = line + separator;
+                        line = line + ((Point)values[i]).Value.ToString("");
+                        sw.WriteLine(line);
                     }
 
 

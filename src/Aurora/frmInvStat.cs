@@ -187,9 +187,8 @@ namespace Aurora
             StringBuilder sbFreq = new StringBuilder(100000);
 
             //Variables of this type are used to calculate a difference between two dates in days
-            DateTime dtLastDate;                                    //Variables useful to show a range of data (start dates and end)
-            DateTime dt = DateTime.Now;
-            dtLastDate = dt.Date;
+            DateTime earliestDate;                                    //Variables useful to show a range of data (start dates and end)
+            earliestDate = DateTime.Now.Date;
             string invSerial;                                        //Variable used in obtaining the serial of the inverter
             TimeSpan diff;                                            //Used in comparing a period
 
@@ -285,9 +284,9 @@ namespace Aurora
                     {
                         //This function returns a collection of file within a directory
                         files = dirs[x].GetFiles();
-                        // dtLastDate keeps the earliest folder date read. It starts at today and
+                        // earliestDate keeps the earliest folder date read. It starts at today and
                         // only sets the start of the Lifetime chart.
-                        if (fileDate < dtLastDate) dtLastDate = fileDate;
+                        if (fileDate < earliestDate) earliestDate = fileDate;
                         for (i = 0; i < files.Length; i++)
                         {
                             //recognition of inverter serial
@@ -474,18 +473,18 @@ namespace Aurora
             if (chkMeasurement13.Checked) AddStatistic(ref sbFreq, chkMeasurement13.Text, "Hz", ref outChart, false);
 
             //If the collection of data is empty, start a new period
-            if (dtLastDate >= endDate)
+            if (earliestDate >= endDate)
             {
-                // If no folder earlier than endDate was read, dtLastDate is still today, so the
+                // If no folder earlier than endDate was read, earliestDate is still today, so the
                 // Lifetime chart starts yesterday.
-                dtLastDate = endDate.AddDays(-1);
+                earliestDate = endDate.AddDays(-1);
             }
 
             //Calculation of dates and start of loading procedures
             if (this.optEnergyH_7.Checked)
             {
                 // Lifetime starts at the earliest data found instead of the fixed early start.
-                outChart.SetPeriod(dtLastDate, endDate);
+                outChart.SetPeriod(earliestDate, endDate);
             }
             else
             {
@@ -520,8 +519,7 @@ namespace Aurora
         private void AddStatistic(ref StringBuilder sb, string title, string units, ref frmChart form, bool histogram)
         {
             string[] rows;
-            string rowSeparator = ";";
-            char tabSeparator = rowSeparator.ToCharArray()[0];
+            char fieldSeparator = ';';
             int i;
             double xVal, yVal;
             DateTime dtVal;
@@ -539,8 +537,8 @@ namespace Aurora
                 ySeries = new double[rows.Length - 1];
                 for (i = 0; i < rows.Length - 1; i++)
                 {
-                    xSeries[i] = Double.Parse(rows[i].Split(tabSeparator)[0]);
-                    ySeries[i] = Double.Parse(rows[i].Split(tabSeparator)[1]);
+                    xSeries[i] = Double.Parse(rows[i].Split(fieldSeparator)[0]);
+                    ySeries[i] = Double.Parse(rows[i].Split(fieldSeparator)[1]);
                     // A NaN value repeats the previous row in file order, or becomes 0 on the
                     // first row, so the line has no gaps.
                     if (Double.IsNaN(ySeries[i])) if (i == 0) ySeries[i] = 0; else ySeries[i] = ySeries[i - 1];
@@ -579,8 +577,8 @@ namespace Aurora
 
                 for (i = 0; i < rows.Length - 1; i++)
                 {
-                    xVal = Double.Parse(rows[i].Split(tabSeparator)[0]);
-                    yVal = Double.Parse(rows[i].Split(tabSeparator)[1]);
+                    xVal = Double.Parse(rows[i].Split(fieldSeparator)[0]);
+                    yVal = Double.Parse(rows[i].Split(fieldSeparator)[1]);
                     // Only the date part is kept, so every row of one day maps to the same slot.
                     dtVal = ((DateTime)DataConverter.Convert(xVal, typeof(DateTime))).Date;
                     if (dtVal >= startDate && dtVal <= endDate && !Double.IsNaN(yVal))

@@ -95,14 +95,14 @@ namespace Aurora
             // Each string-comb row starts 39 px down and steps 23 px. The twelfth row lands at 39
             // + 11*23 = 292. Its four boxes sit at x = 70, 130, 190 and 250, one pixel above the
             // label.
-            int num2 = 0x27;
+            int rowTop = 0x27;
             // The 12 and 4 must match the chkSC bounds and the layout of log.SC, which is indexed
             // from 0.
             for (int j = 0; j < 12; j++)
             {
                 this.lblSC[j] = new Label();
                 this.grpSC.Controls.Add(this.lblSC[j]);
-                this.lblSC[j].Location = new Point(13, num2);
+                this.lblSC[j].Location = new Point(13, rowTop);
                 this.lblSC[j].AutoSize = true;
                 this.lblSC[j].Text = "SC #" + (j + 1).ToString() + ":";
                 this.lblSC[j].Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -111,14 +111,14 @@ namespace Aurora
                 {
                     this.chkSC[j, k] = new CheckBox();
                     this.grpSC.Controls.Add(this.chkSC[j, k]);
-                    this.chkSC[j, k].Location = new Point(x, num2 - 1);
+                    this.chkSC[j, k].Location = new Point(x, rowTop - 1);
                     this.chkSC[j, k].AutoSize = true;
                     this.chkSC[j, k].Text = "AI #" + (k + 1).ToString();
                     this.chkSC[j, k].Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
                     this.chkSC[j, k].Checked = log.SC[j, k].Enabled;
                     x += 60;
                 }
-                num2 += 0x17;
+                rowTop += 0x17;
             }
         }
 
@@ -126,7 +126,7 @@ namespace Aurora
         /// Wired to Select None. Like Select All and Invert, it touches only the measurement boxes,
         /// never the string-comb boxes.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void cmdSelNone_Click(object sender, EventArgs e)
         {
             for (int i = 1; i <= this.grpMeasurements.Controls.Count; i++)
             {
@@ -137,7 +137,7 @@ namespace Aurora
         /// <summary>
         /// Wired to Invert Selection. It also flips the hidden chkMeasurement16.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void cmdSelInv_Click(object sender, EventArgs e)
         {
             for (int i = 1; i <= this.grpMeasurements.Controls.Count; i++)
             {
@@ -317,7 +317,7 @@ namespace Aurora
             this.cmdSelInv.TabIndex = 0x6c;
             this.cmdSelInv.Text = "Invert Selection";
             this.cmdSelInv.UseVisualStyleBackColor = true;
-            this.cmdSelInv.Click += new EventHandler(this.button2_Click);
+            this.cmdSelInv.Click += new EventHandler(this.cmdSelInv_Click);
             this.cmdSelNone.BackColor = SystemColors.Control;
             this.cmdSelNone.FlatAppearance.BorderColor = Color.Silver;
             this.cmdSelNone.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -329,7 +329,7 @@ namespace Aurora
             this.cmdSelNone.TabIndex = 0x6b;
             this.cmdSelNone.Text = "Select None";
             this.cmdSelNone.UseVisualStyleBackColor = true;
-            this.cmdSelNone.Click += new EventHandler(this.button1_Click);
+            this.cmdSelNone.Click += new EventHandler(this.cmdSelNone_Click);
             this.cmdSelAll.BackColor = SystemColors.Control;
             this.cmdSelAll.FlatAppearance.BorderColor = Color.Silver;
             this.cmdSelAll.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);

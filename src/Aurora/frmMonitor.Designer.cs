@@ -376,7 +376,7 @@ namespace Aurora
             this.Name = "frmMonitor";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Inverter List";
-            this.Load += new System.EventHandler(this.frmMain_Load);
+            this.Load += new System.EventHandler(this.frmMonitor_Load);
             this.SizeChanged += new System.EventHandler(this.frmMonitor_SizeChanged);
             this.ResizeEnd += new System.EventHandler(this.frmMonitor_ResizeEnd);
             ((System.ComponentModel.ISupportInitialize)(this.grdInverters)).EndInit();

@@ -80,7 +80,7 @@ namespace Aurora
             ResumeLayout();
 		}
 
-        private void frmMain_Load(object sender, EventArgs e)
+        private void frmMonitor_Load(object sender, EventArgs e)
 		{
             // LoadLanguage ends with another Reload so the cells are refilled in the chosen
             // language.
@@ -173,7 +173,7 @@ namespace Aurora
 				// Resetting the blink code first means a unit leaving a blinking state stops
 				// blinking. States that never set the Tag below, such as 11 and any unlisted code,
 				// keep NO_BLINK and whatever image the cell already had.
-				grd.Rows[i].Cells["colImage" + suffix].Tag = 0; //spegne il led
+				grd.Rows[i].Cells["colImage" + suffix].Tag = NO_BLINK; //spegne il led
 
 				grd.Rows[i].Cells["colAddress" + suffix].Value = (shared.inverters[index].IsRack == true) ? "-" : shared.inverters[index].Address.ToString("");
                 grd.Rows[i].Cells["colSN" + suffix].Value = (shared.inverters[index].SN);
@@ -223,7 +223,7 @@ namespace Aurora
 						// Rack LEDs use keys COMB_0 to COMB_12, with an R suffix when a combiner
 						// has problems. CombNumber must stay within 0 to 12 to find an image.
 						grd.Rows[i].Cells["colImage" + suffix].Value = imlLeds.Images["COMB_" + shared.inverters[index].CombNumber.ToString("") + (shared.inverters[index].HasCombProblems ? "R" : "")];
-						grd.Rows[i].Cells["colImage" + suffix].Tag = 0; //non fa blink
+						grd.Rows[i].Cells["colImage" + suffix].Tag = NO_BLINK; //non fa blink
 					}
                     else
                     {
@@ -703,13 +703,12 @@ namespace Aurora
         {
             try
             {
-                int x = hiIndex;
                 if (e.ColumnIndex == 0 && e.RowIndex >= 0)
                 {
                     using (Brush gridBrush = new SolidBrush(Color.LightGray))
                     {
                         // Only the row given to HilightInverter is painted green.
-                        Color OBCol = (e.RowIndex == x) ? Color.LimeGreen : Color.White;
+                        Color OBCol = (e.RowIndex == hiIndex) ? Color.LimeGreen : Color.White;
                         // The fill stops 2 pixels short of the bottom so the grid line drawn next
                         // stays visible.
                         Rectangle OBrect = new Rectangle(e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width, e.CellBounds.Height - 2);

@@ -422,27 +422,27 @@ namespace Aurora
         {
             try
             {
-                this.mtrPower.Range = new NationalInstruments.UI.Range((double) this.shared.MinPower, (double) this.shared.MaxPower);
+                this.mtrPower.Range = new NationalInstruments.UI.Range(this.shared.MinPower, this.shared.MaxPower);
                 // The dial is split into three colour bands at 40% and 60% of the span. For
                 // example, Min 0 and Max 5000 give bands 0–2000, 2000–3000 and 3000–5000.
-                double num = ((this.shared.MaxPower - this.shared.MinPower) * 0.4) + this.shared.MinPower;
-                double num2 = ((this.shared.MaxPower - this.shared.MinPower) * 0.6) + this.shared.MinPower;
+                double yellowStart = ((this.shared.MaxPower - this.shared.MinPower) * 0.4) + this.shared.MinPower;
+                double redStart = ((this.shared.MaxPower - this.shared.MinPower) * 0.6) + this.shared.MinPower;
                 // RangeFills[0..2] rely on exactly three fills being added in InitializeComponent,
                 // in low-to-high order.
-                this.mtrPower.RangeFills[0].Range = new NationalInstruments.UI.Range((double) this.shared.MinPower, num);
-                this.mtrPower.RangeFills[1].Range = new NationalInstruments.UI.Range(num, num2);
-                this.mtrPower.RangeFills[2].Range = new NationalInstruments.UI.Range(num2, (double) this.shared.MaxPower);
+                this.mtrPower.RangeFills[0].Range = new NationalInstruments.UI.Range(this.shared.MinPower, yellowStart);
+                this.mtrPower.RangeFills[1].Range = new NationalInstruments.UI.Range(yellowStart, redStart);
+                this.mtrPower.RangeFills[2].Range = new NationalInstruments.UI.Range(redStart, this.shared.MaxPower);
             }
             catch
             {
                 // If anything above throws, the dial falls back to 0–7000, with bands at 2800 and
                 // 4200.
                 this.mtrPower.Range = new NationalInstruments.UI.Range(0.0, 7000.0);
-                double num3 = (7000.0 * 0.4) + 0.0;
-                double num4 = (7000.0 * 0.6) + 0.0;
-                this.mtrPower.RangeFills[0].Range = new NationalInstruments.UI.Range(0.0, num3);
-                this.mtrPower.RangeFills[1].Range = new NationalInstruments.UI.Range(num3, num4);
-                this.mtrPower.RangeFills[2].Range = new NationalInstruments.UI.Range(num4, 7000.0);
+                double yellowStart = (7000.0 * 0.4) + 0.0;
+                double redStart = (7000.0 * 0.6) + 0.0;
+                this.mtrPower.RangeFills[0].Range = new NationalInstruments.UI.Range(0.0, yellowStart);
+                this.mtrPower.RangeFills[1].Range = new NationalInstruments.UI.Range(yellowStart, redStart);
+                this.mtrPower.RangeFills[2].Range = new NationalInstruments.UI.Range(redStart, 7000.0);
             }
         }
 

@@ -341,15 +341,15 @@ namespace Aurora
             this.lblActualPower.Text = this.shared.inverters.TotalPowerKw.ToString("0.0");
             this.lblTotalEnergy.Text = this.shared.inverters.TotalEnergy.ToString("0");
             this.lblTodayEnergy.Text = this.shared.inverters.DailyEnergyKw.ToString("0.0");
-            this.lblCO2Tot.Text = ((double)(this.shared.inverters.TotalEnergy * 0.000550)).ToString("0.0");
-            this.lblCO2.Text = ((double)(this.shared.inverters.DailyEnergyKw * 0.000550)).ToString("0.0");
+            this.lblCO2Tot.Text = (this.shared.inverters.TotalEnergy * 0.000550).ToString("0.0");
+            this.lblCO2.Text = (this.shared.inverters.DailyEnergyKw * 0.000550).ToString("0.0");
 
             double cost;
             try
             {
                 cost = double.Parse(this.lblCost.Text);
-                this.lblMoneyTot.Text = ((double)(this.shared.inverters.TotalEnergy  * cost)).ToString("0") + " " + this.lblCurrency.Text;
-                this.lblMoney.Text = ((double)(this.shared.inverters.DailyEnergy * cost / 1000)).ToString("0") + " " + this.lblCurrency.Text;
+                this.lblMoneyTot.Text = (this.shared.inverters.TotalEnergy  * cost).ToString("0") + " " + this.lblCurrency.Text;
+                this.lblMoney.Text = (this.shared.inverters.DailyEnergy * cost / 1000).ToString("0") + " " + this.lblCurrency.Text;
             }
             catch
             {

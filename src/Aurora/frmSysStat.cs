@@ -101,8 +101,8 @@ namespace Aurora {
 		}
 		private void cmdOk_Click(object sender, System.EventArgs e) {
 			DirectoryInfo	ChartsPath						= new DirectoryInfo(RenviLin.Chart.Chart.chartsPathExport);
-			DirectoryInfo[]	YearDir							= ChartsPath.GetDirectories();
-			FileInfo[]		MonthDir;
+			DirectoryInfo[]	dayDirs							= ChartsPath.GetDirectories();
+			FileInfo[]		files;
 			DateTime		ThisDate;
 			int				iYear, iMonth, iDay;
 			string			buffer;
@@ -151,12 +151,12 @@ namespace Aurora {
 			Application.DoEvents();
 
 			// Dated folder names sort in date order, so the records are read oldest first.
-			Array.Sort(YearDir, (a, b) => string.CompareOrdinal(a.Name, b.Name));
-			for(iF=0; iF<YearDir.Length; iF++)
+			Array.Sort(dayDirs, (a, b) => string.CompareOrdinal(a.Name, b.Name));
+			for(iF=0; iF<dayDirs.Length; iF++)
 			{
 				try
 				{
-					buffer		= YearDir[iF].Name;
+					buffer		= dayDirs[iF].Name;
 					// Folder names must hold the year at 0-3, the month at 5-6 and the day at 8-9.
 					// Names that fail to parse or give no valid date drop into the empty catch and
 					// are skipped.
@@ -168,18 +168,18 @@ namespace Aurora {
 					// From 10 June to 12 June gives endDate 13 June, so the folders for 11, 12 and
 					// 13 June are taken.
 					if(ThisDate>startDate && ThisDate <= endDate){
-						MonthDir	= YearDir[iF].GetFiles();
+						files	= dayDirs[iF].GetFiles();
 						if(ThisDate<first)	first	= ThisDate;
 
-						for(iM=0; iM<MonthDir.Length; iM++)
+						for(iM=0; iM<files.Length; iM++)
 						{
 							// Files whose names start with "Inverter" are never parsed here.
-							if(!MonthDir[iM].Name.StartsWith("Inverter"))
+							if(!files[iM].Name.StartsWith("Inverter"))
 							{
 								readStream = null;
 								try{
 									// Apro il file
-									readStream		= new StreamReader(MonthDir[iM].FullName, System.Text.Encoding.UTF8);
+									readStream		= new StreamReader(files[iM].FullName, System.Text.Encoding.UTF8);
 									// salto le prime 2 righe
 									readStream.ReadLine();readStream.ReadLine();
 									// la terza e' il tipo di misura che tengo
@@ -276,8 +276,7 @@ namespace Aurora {
 			string[]	list;
 			double[]	X;
 			double[]	Y;
-			string		sep			= ";";
-			char		cSep		= sep.ToCharArray()[0];
+			char		cSep		= ';';
 			int			itm;
 			double		value;
 			double		neVal;

@@ -287,16 +287,16 @@ namespace Aurora
         /// </summary>
         public void Save()
         {
-            string logFile = myFolder;
+            string logFolder = myFolder;
             string logFileName;
             StreamWriter sw = null;
 
             logFileName = DateTime.Now.ToString("yyyy-MM-dd") + ".log";
-            if (logFile == "") return;
+            if (logFolder == "") return;
             // The folder may be stored with or without a trailing backslash; one is added before
             // the file name is joined.
-            if (!logFile.EndsWith("\\"))
-                logFile += "\\";
+            if (!logFolder.EndsWith("\\"))
+                logFolder += "\\";
 
             if (!Directory.Exists(myFolder))
                 return;
@@ -306,9 +306,9 @@ namespace Aurora
                 // the settings at that moment. Rows written later in the day follow the current
                 // settings, so toggling measurements during the day can shift them against the
                 // header.
-                if (!File.Exists(logFile + logFileName))
+                if (!File.Exists(logFolder + logFileName))
                 {
-                    sw = new StreamWriter(logFile + logFileName, false, System.Text.Encoding.UTF8);
+                    sw = new StreamWriter(logFolder + logFileName, false, System.Text.Encoding.UTF8);
 
                     sw.WriteLine("[info]");
                     sw.WriteLine(rm.GetString("lblPlantName") + " " + myName);
@@ -356,7 +356,7 @@ namespace Aurora
                 }
                 else
                 {
-                    sw = new StreamWriter(logFile + logFileName, true, System.Text.Encoding.UTF8);
+                    sw = new StreamWriter(logFolder + logFileName, true, System.Text.Encoding.UTF8);
                 }
 
 
@@ -405,15 +405,15 @@ namespace Aurora
         /// </summary>
         public void SaveSummary()
         {
-            string logFile = myFolder;
+            string logFolder = myFolder;
             string logFileName;
             StreamWriter sw;
 
             logFileName = DateTime.Now.ToString("yyyy-MM-dd") + ".log";
-            if (logFile == "") return;
-            if (!logFile.EndsWith("\\"))
-                logFile += "\\";
-            if (!File.Exists(logFile + logFileName))
+            if (logFolder == "") return;
+            if (!logFolder.EndsWith("\\"))
+                logFolder += "\\";
+            if (!File.Exists(logFolder + logFileName))
                 return;
 
             // The day is recorded as saved before the write, so a failed write still counts as
@@ -428,7 +428,7 @@ namespace Aurora
                 sw = null;
                 try
                 {
-                    sw = new StreamWriter(logFile + logFileName, true, System.Text.Encoding.UTF8);
+                    sw = new StreamWriter(logFolder + logFileName, true, System.Text.Encoding.UTF8);
 
                     sw.WriteLine();
                     sw.WriteLine("[" + rm.GetString("MSG_MAIL_SYS_STATUS").ToLower() + "]");
