@@ -197,16 +197,16 @@ namespace Aurora
             tmrTimeout.Enabled = false;
 						
 			// Every Comb slot is created up front, so the loops over Combs never meet a null.
-			int num;
-			for (num = 0; num < this.Combs.Length; num++)
+			int i;
+			for (i = 0; i < this.Combs.Length; i++)
 			{
-                this.Combs[num] = new Comb();
+                this.Combs[i] = new Comb();
 			}
-			for (int num2 = 0; num2 < this.AnTags.Length; num2++)
+			for (int j = 0; j < this.AnTags.Length; j++)
 			{
-                this.AnTags[num2] = "AI #" + (num2 + 1).ToString();
+                this.AnTags[j] = "AI #" + (j + 1).ToString();
                 // Only the first analog input starts flagged in AnIrr.
-                this.AnIrr[num2] = (num2 == 0);
+                this.AnIrr[j] = (j == 0);
 			}
 
 
@@ -984,7 +984,7 @@ namespace Aurora
         {
             get
             {
-                return (double)(_DailyEnergy) / (double)(1000);
+                return _DailyEnergy / 1000;
             }
         }
         public double EnergyLast10s
@@ -1007,7 +1007,7 @@ namespace Aurora
         {
             get
             {
-                return _TotalEnergy / (double)(1000);
+                return _TotalEnergy / 1000;
             }
         }
         public long PartialEnergy

@@ -927,10 +927,10 @@ namespace Aurora
 		
 		System.Resources.ResourceManager rm = new System.Resources.ResourceManager("Aurora.language", System.Reflection.Assembly.GetExecutingAssembly());
 		
-		public frmEdit_Central(int index, Inverter Module, sharedData mainShared)
+		public frmEdit_Central(int index, Inverter inverter, sharedData mainShared)
 		{
 			InitializeComponent();
-			myInverter = Module;
+			myInverter = inverter;
 			myIndex = index;
 			shared = mainShared;
 			

@@ -1628,12 +1628,12 @@ namespace Aurora
 		NationalInstruments.UI.ScatterPlot[,] pltIrradiation;
 		ToolStripMenuItem[,] mnuWave;
 		
-		public frmEdit_Rack(int index, Inverter Module, sharedData mainShared)
+		public frmEdit_Rack(int index, Inverter inverter, sharedData mainShared)
 		{
 			// This call is required by the designer.
 			InitializeComponent();
 			EventHandler showHide = new EventHandler(HideShowWaveForm);
-			myInverter = Module;
+			myInverter = inverter;
 			myIndex = index;
 			
 			pltIrradiation = new NationalInstruments.UI.ScatterPlot[12, 4];
@@ -2026,7 +2026,7 @@ namespace Aurora
 				if (myInverter.CommStatus == Inverter.CommStatuses.St_Okay) {
 					for (i = 0; i < 10; i++) {
 						x = (i % 5) * 8;
-						y = (int)Math.Floor((decimal)((i / 5) * 8));
+						y = (i / 5) * 8;
 						
 						if (myInverter.Combs[e.RowIndex].Currents[i] == true) {
 							myBrush = Color.Red;
@@ -2048,7 +2048,7 @@ namespace Aurora
 				if (myInverter.CommStatus == Inverter.CommStatuses.St_Okay) {
 					for (i = 0; i < 20; i++) {
 						x = (i % 5) * 8;
-						y = (int)Math.Floor((decimal)((i / 5) * 8));
+						y = (i / 5) * 8;
 						
 						if (myInverter.Combs[e.RowIndex].Fuses[i] == true) {
 							myBrush = Color.Red;
