@@ -23,7 +23,7 @@ namespace RenviLin
 		/// Wired to pctBar.Paint, so it draws into the strip. The gradient is fully opaque at the
 		/// middle and fades toward both ends.
 		/// </summary>
-		private void ActiveBar_Paint ( object sender , System.Windows.Forms.PaintEventArgs e )
+		private void pctBar_Paint ( object sender , System.Windows.Forms.PaintEventArgs e )
 		{
 			int i = 0 ;
 			Graphics g = e.Graphics ;
@@ -265,7 +265,7 @@ namespace RenviLin
 			this.pctBar.Size = new System.Drawing.Size ( 150 , 10 );
 			this.pctBar.TabIndex = 0;
 			this.pctBar.TabStop = false;
-			this.pctBar.Paint += new System.Windows.Forms.PaintEventHandler ( this.ActiveBar_Paint );
+			this.pctBar.Paint += new System.Windows.Forms.PaintEventHandler ( this.pctBar_Paint );
 			// 
 			// ActiveBar
 			// 

@@ -183,7 +183,7 @@ namespace RenviLin.Chart
 
                     // The Y range and scale mode come from the registry. The range key uses the Y
                     // caption, which EndLoadChart already set to the first plot's units.
-                    this.yAxis1.Mode = SwitchAxisMode((string)(RenviLin.Registry.Registry.Read(@"Charts", @"Scale Mode Y", "0")));
+                    this.yAxis1.Mode = SwitchAxisMode(RenviLin.Registry.Registry.Read(@"Charts", @"Scale Mode Y", "0"));
                 }
                 else
                 {
@@ -465,22 +465,21 @@ namespace RenviLin.Chart
 
             // myKey is a ';'-separated list of chart file paths. Each entry becomes one plot, in
             // order.
-            string[] titles = this.myKey.Split(';');
-            this.myTitles = new string[titles.Length];
+            string[] files = this.myKey.Split(';');
+            this.myTitles = new string[files.Length];
             this.myUnits = new string[this.myTitles.Length];
             this.InitLineColors();
 
             this.scatterGraph1.ClearData();
 
-            titles = this.myKey.Split(';');
             line = "";
             string units = "";
             string title = "";
-            string newLine = ";";
+            string separators = ";";
             char separator;
 
-            this.myPlots = new ScatterPlot[titles.Length];
-            for (int a = 1; a <= titles.Length; a++)
+            this.myPlots = new ScatterPlot[files.Length];
+            for (int a = 1; a <= files.Length; a++)
             {
                 this.myPlots[a - 1] = new ScatterPlot();
                 this.myPlots[a - 1].HistoryCapacity = 100000;
@@ -492,12 +491,12 @@ namespace RenviLin.Chart
 
                 // A missing file still gets an empty plot, so plot indices stay aligned with the
                 // entries of myKey.
-                if (File.Exists(titles[a - 1]))
+                if (File.Exists(files[a - 1]))
                 {
                     try
                     {
-                        StreamReader file = new System.IO.StreamReader(titles[a - 1], System.Text.Encoding.UTF8);
-                        FileInfo fileinfo = new FileInfo(titles[a - 1]);
+                        StreamReader file = new System.IO.StreamReader(files[a - 1], System.Text.Encoding.UTF8);
+                        FileInfo fileinfo = new FileInfo(files[a - 1]);
                         switch (fileinfo.Extension.ToUpper())
                         {
                             case ".CSV":
@@ -505,19 +504,19 @@ namespace RenviLin.Chart
 
                                 line = file.ReadLine();
                                 // The separator is chosen from the header line: ';' wins over tab,
-                                // and tab wins over ','. Only the first character of newLine is
+                                // and tab wins over ','. Only the first character of separators is
                                 // used, so "\t;" means tab.
                                 if (line.IndexOf(";") != -1)
-                                    newLine = ";";
+                                    separators = ";";
                                 else if (line.IndexOf("\t") != -1)
-                                    newLine = "\t;";
+                                    separators = "\t;";
                                 else
-                                    newLine = ",";
+                                    separators = ",";
 
                                 // The second header field holds the plot title with the units in
                                 // square brackets, such as "Power[W]". The first field is the date
                                 // column caption. The exports below write the same layout.
-                                line = line.Split(newLine.ToCharArray()[0])[1];
+                                line = line.Split(separators.ToCharArray()[0])[1];
                                 // If the header has no '[', title and units keep the values left
                                 // by the previous file in this loop, or stay empty for the first
                                 // file.
@@ -528,7 +527,7 @@ namespace RenviLin.Chart
                                 }
                                 this.myPlots[a - 1].LineColor = this.LineColors[a - 1];
 
-                                separator = newLine.ToCharArray()[0];
+                                separator = separators.ToCharArray()[0];
                                 this.myUnits[a - 1] = units;
                                 this.myTitles[a - 1] = title;
 
@@ -580,7 +579,7 @@ namespace RenviLin.Chart
                                 // With several files the palette colour keeps the plots apart and
                                 // the stored colour is skipped. A single file keeps its own
                                 // colour.
-                                if (titles.Length > 1)
+                                if (files.Length > 1)
                                 {
                                     this.myPlots[a - 1].LineColor = this.LineColors[a - 1];
                                     file.ReadLine();
@@ -593,8 +592,8 @@ namespace RenviLin.Chart
                                 file.ReadLine();
                                 file.ReadLine();
 
-                                newLine = ";";
-                                separator = newLine.ToCharArray()[0];
+                                separators = ";";
+                                separator = separators.ToCharArray()[0];
                                 this.myUnits[a - 1] = units;
                                 this.myTitles[a - 1] = title;
 
@@ -634,7 +633,7 @@ namespace RenviLin.Chart
                     catch
                     {
                         MessageBox.Show(
-                            rm.GetString("MSG_ERROR_OPEN_CHART").Replace("<FILENAME>", titles[a - 1]),
+                            rm.GetString("MSG_ERROR_OPEN_CHART").Replace("<FILENAME>", files[a - 1]),
                             rm.GetString("MSG_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                     }
@@ -1367,8 +1366,7 @@ namespace RenviLin.Chart
 
         private PrintPageEventHandler GetPrintPageEventHandler()
         {
-            PrintPageEventHandler eventHandler = new PrintPageEventHandler(this.PrintPageEntireGraph);
-            return eventHandler;
+            return new PrintPageEventHandler(this.PrintPageEntireGraph);
         }
 
         private void mnuPrintSetup_Click(object sender, EventArgs e)

@@ -109,43 +109,43 @@ namespace RenviLin.Demo
                                 fValue = (float)(108.7 - (message[0]) / 3f);
                                 break;
                             case 0x04:
-                                fValue = (float)(50.0f);
+                                fValue = 50.0f;
                                 break;
                             case 0x07:
-                                fValue = (float)(0.0f);
+                                fValue = 0.0f;
                                 break;
                             case 0x08:
-                                fValue = (float)(134.0f - message[0] / 20f);
+                                fValue = 134.0f - message[0] / 20f;
                                 break;
                             case 0x09:
-                                fValue = (float)(0f);
+                                fValue = 0f;
                                 break;
                             case 0x15:
-                                fValue = (float)(31.0f + (message[0] / 10f));
+                                fValue = 31.0f + (message[0] / 10f);
                                 break;
                             case 0x16:
-                                fValue = (float)(31.0f + (message[0] / 7f));
+                                fValue = 31.0f + (message[0] / 7f);
                                 break;
                             case 0x17:
-                                fValue = (float)(249.0f - (message[0] / 10f));
+                                fValue = 249.0f - (message[0] / 10f);
                                 break;
                             case 0x19:
                                 fValue = (float)(0.8 + (message[0] / 10f));
                                 break;
                             case 0x1A:
-                                fValue = (float)(0.0f);
+                                fValue = 0.0f;
                                 break;
 
                             case 0x1B:
-                                fValue = (float)(0.0f);
+                                fValue = 0.0f;
                                 break;
 
                             case 0x1E:
-                                fValue = (float)(0.0f);
+                                fValue = 0.0f;
                                 break;
 
                             default:
-                                fValue = (float)(0.0f);
+                                fValue = 0.0f;
                                 break;
                         }
 
@@ -181,7 +181,7 @@ namespace RenviLin.Demo
 
                     case (byte)'C':
                         //для "AC INPUT"
-                        SetAnswer(ref answer, (byte)0x00, (byte)0x00, (byte)0x00, (byte)0x00);
+                        SetAnswer(ref answer, 0x00, 0x00, 0x00, 0x00);
                         break;
 
                     #endregion 'C'
@@ -189,7 +189,7 @@ namespace RenviLin.Demo
                     #region 'D'
 
                     case (byte)'D':
-                        SetAnswer(ref answer, (byte)0x00, (byte)0x00, (byte)0x00, (byte)0x00);
+                        SetAnswer(ref answer, 0x00, 0x00, 0x00, 0x00);
                         break;
 
                     #endregion 'D'
@@ -340,7 +340,7 @@ namespace RenviLin.Demo
 
                     // Error Answer
                     default:
-                        SetAnswer(ref answer, (byte)0xFF, (byte)0xFF, (byte)0xFF, (byte)0xFF, (byte)0xFF, (byte)0xFF);
+                        SetAnswer(ref answer, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF);
 
                         break;
                 }

@@ -17,8 +17,6 @@ namespace RenviLin.Logger {
     /// <param name="AddData">Inserire o meno data e ora locali</param>
     /// <param name="NewLine">Ritorno o meno del carrello</param>
     public static bool AppendLog(string Info, string NomeFile, bool AddData, bool NewLine) {
-      // Always true. A failure surfaces as an exception, not as false.
-      bool ret = true;
       // A backslash in a mutex name would be read as a kernel namespace separator. Windows paths
       // also accept '/'.
       NomeFile = NomeFile.Replace(@"\", "/");
@@ -56,7 +54,8 @@ namespace RenviLin.Logger {
           }
         }
       }
-      return ret;
+      // Always true. A failure surfaces as an exception, not as false.
+      return true;
     }
 
     /// <summary>
@@ -106,7 +105,6 @@ namespace RenviLin.Logger {
     /// <param name="NomeFile">Path + nome del file di file di log</param>
     public static bool WriteLog(string Info, string NomeFile) {
       // Truncates the file. It takes no mutex, unlike AppendLog.
-      bool ret = true;
       StreamWriter scrWriter = null;
       try {
         scrWriter = new StreamWriter(NomeFile, false, Encoding.ASCII);
@@ -116,7 +114,7 @@ namespace RenviLin.Logger {
           scrWriter.Close();
         }
       }
-      return ret;
+      return true;
     }
   }
 }
