@@ -25,7 +25,6 @@ namespace Aurora
         private DateTime myTime;
         private sharedData shared;
         private int myAlarmCount = 0;
-        private int _index;
         public EMailAddresses Report;
         public EMailAddresses Fault;
         
@@ -381,18 +380,11 @@ namespace Aurora
             try
             {
                 Thread mailThread = new Thread(new ThreadStart(() => SendAlarmThread(index)));
-                // The index is also kept in a shared field for the parameterless SendAlarmThread.
-                // The worker started here receives it directly.
-                _index = index;
                 mailThread.Start();
             }
             catch { }
         }
-        public void SendAlarmThread()
-        {
-            SendAlarmThread(_index);
-        }
-        private void SendAlarmThread(int index)
+        public void SendAlarmThread(int index)
         {
             // The index is passed in once at thread start, so every later read in this method uses
             // the same inverter index.
