@@ -119,9 +119,11 @@ namespace Aurora
         private ToolStripMenuItem 日本語ToolStripMenuItem;
         private sharedData shared = new sharedData();
         /// <summary>
-        /// Commands from other forms, sent by CheckQueue under its lock.
+        /// Commands from other forms, sent by CheckQueue under its lock. Every change to the queue
+        /// itself is made under txQueueItems, which is held only for that change.
         /// </summary>
         private Queue<txMessageStruct> txQueue=new Queue<txMessageStruct>();
+        private object txQueueItems = new object();
         private byte[] rxMessage=new byte[100];
         private Thread serializer;
         private System.Windows.Forms.Timer tmrClose;
@@ -1987,7 +1989,10 @@ namespace Aurora
                 while (txQueue.Count > 0)
                 {
                     txMessageStruct tmpMessage;
-                    tmpMessage = txQueue.Dequeue();
+                    lock (txQueueItems)
+                    {
+                        tmpMessage = txQueue.Dequeue();
+                    }
                     // Makes Interprete decode the reply as this command. The address is taken from
                     // the command's own first byte.
                     shared.currentCommand = tmpMessage;
@@ -2020,7 +2025,10 @@ namespace Aurora
 
         public void EmptyQueue()
         {
-            txQueue.Clear();
+            lock (txQueueItems)
+            {
+                txQueue.Clear();
+            }
         }
 
         private bool FormExist(Form frm)
@@ -3707,7 +3715,10 @@ namespace Aurora
                 tmpMessage.command = txMessage.command;
                 tmpMessage.extraInfo = txMessage.extraInfo;
                 txMessage.message.CopyTo(tmpMessage.message, 0);
-                txQueue.Enqueue(tmpMessage);
+                lock (txQueueItems)
+                {
+                    txQueue.Enqueue(tmpMessage);
+                }
                 if (!shared.enableMonitor || monitorStatus == RunStatus.Paused)
                 {
                     CheckQueue();
