@@ -29,7 +29,7 @@ namespace Aurora.Tests
             }
         }
 
-        /// <summary>Runs open, which shows a file dialog (a form under Mono), and accepts it with the name and filter set on it beforehand.</summary>
+        /// <summary>Runs open, which shows a file dialog (a form under Mono), and accepts it with the name and filter set on it beforehand, and any message that follows.</summary>
         static void AcceptDialog(Action open)
         {
             HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -41,7 +41,7 @@ namespace Aurora.Tests
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                         if (!known.Contains(f) && f.Visible && f.AcceptButton != null)
                         {
-                            t.Stop();
+                            known.Add(f);
                             f.AcceptButton.PerformClick();
                         }
                 };
@@ -78,7 +78,36 @@ namespace Aurora.Tests
                         Assert.Equal(a.GetYData(), b.GetYData());
                         Assert.Equal(a.GetXData(), b.GetXData());
                         Assert.Equal("Power", back.Text);
+
+                        // A chart opened from a CSV file exports to Excel format as well.
+                        dlg = Get<SaveFileDialog>(back, "saveFileDialog1");
+                        dlg.FileName = Path.Combine(dir, "P.xls");
+                        dlg.FilterIndex = 2;
+                        AcceptDialog(() => typeof(frmChart).GetMethod("mnuExport_Click", Private).Invoke(back, new object[] { null, EventArgs.Empty }));
+                        using (frmChart xls = new frmChart(dlg.FileName, false))
+                            Assert.Equal(a.GetYData(), Get<ScatterPlot[]>(xls, "myPlots")[0].GetYData());
                     }
+                }
+
+                // A Y range edited on a chart of two plots is the one that the Fixed scale mode takes.
+                using (frmChart two = new frmChart(file + ";" + csv, false))
+                using (Timer t = new Timer())
+                {
+                    t.Interval = 200;
+                    t.Tick += delegate
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                            if (f is RenviLin.frmRange)
+                            {
+                                t.Stop();
+                                f.Controls.Find("txtMaximum", true)[0].Text = "1234";
+                                ((Button)f.Controls["cmdOk"]).PerformClick();
+                            }
+                    };
+                    t.Start();
+                    typeof(frmChart).GetMethod("editYRangeToolStripMenuItem_Click", Private).Invoke(two, new object[] { null, EventArgs.Empty });
+                    typeof(frmChart).GetMethod("mnuAutoscaleY_Click", Private).Invoke(two, new object[] { new ToolStripMenuItem { Tag = "0" }, EventArgs.Empty });
+                    Assert.Equal(1234, Get<YAxis>(two, "yAxis1").Range.Maximum);
                 }
             }
             finally

@@ -177,12 +177,13 @@ namespace RenviLin.Chart
                     this.SetXAxis();
                     this.yAxis1.Range = new Range
                     (
-                        double.Parse(RenviLin.Registry.Registry.Read(@"Charts", this.yAxis1.Caption + @".Y.min", "0")),
-                        double.Parse(RenviLin.Registry.Registry.Read(@"Charts", this.yAxis1.Caption + @".Y.max", "7000"))
+                        double.Parse(RenviLin.Registry.Registry.Read(@"Charts", (this.myUnits.Length > 1 ? "ALL" : this.yAxis1.Caption) + @".Y.min", "0")),
+                        double.Parse(RenviLin.Registry.Registry.Read(@"Charts", (this.myUnits.Length > 1 ? "ALL" : this.yAxis1.Caption) + @".Y.max", "7000"))
                     );
 
                     // The Y range and scale mode come from the registry. The range key uses the Y
-                    // caption, which EndLoadChart already set to the first plot's units.
+                    // caption, which EndLoadChart already set to the first plot's units, or "ALL"
+                    // with more than one plot, as SetRange saves it.
                     this.yAxis1.Mode = SwitchAxisMode(RenviLin.Registry.Registry.Read(@"Charts", @"Scale Mode Y", "0"));
                 }
                 else
@@ -275,8 +276,8 @@ namespace RenviLin.Chart
             {
                 this.yAxis1.Range = new Range
                (
-                   double.Parse(RenviLin.Registry.Registry.Read(@"Charts", this.yAxis1.Caption + @".Y.min", "0")),
-                   double.Parse(RenviLin.Registry.Registry.Read(@"Charts", this.yAxis1.Caption + @".Y.max", "7000"))
+                   double.Parse(RenviLin.Registry.Registry.Read(@"Charts", (this.myUnits.Length > 1 ? "ALL" : this.yAxis1.Caption) + @".Y.min", "0")),
+                   double.Parse(RenviLin.Registry.Registry.Read(@"Charts", (this.myUnits.Length > 1 ? "ALL" : this.yAxis1.Caption) + @".Y.max", "7000"))
                );
             }
         }
@@ -289,6 +290,9 @@ namespace RenviLin.Chart
             // This is the source file path of the current plot. It is used only when the chart was
             // loaded from files.
             string temp = this.myKey.Split(';')[this.newPlot];
+            // A chart loaded from a CSV or XLS file is exported from its plot, as a custom chart is.
+            bool fromPlot = this.customLoad
+                || Path.GetExtension(temp).ToUpper() == ".CSV" || Path.GetExtension(temp).ToUpper() == ".XLS";
 
             string line;
             string[] data;
@@ -299,10 +303,10 @@ namespace RenviLin.Chart
                 string separation = ",";
                 switch (saveFileDialog1.FilterIndex)
                 {
-                    // Chart format: a file-loaded chart is copied unchanged, overwriting the
-                    // target. A custom chart is written below with ';'.
+                    // Chart format: a chart file is copied unchanged, overwriting the target. A
+                    // custom, CSV or XLS chart is written below with ';'.
                     case 1:
-                        if (this.customLoad == false)
+                        if (fromPlot == false)
                         {
                             this.RenameChartFile(temp, saveFileDialog1.FileName, false);
                             return;
@@ -325,7 +329,7 @@ namespace RenviLin.Chart
                         separation = ",";
                         break;
                 }
-                if (this.customLoad == true)
+                if (fromPlot == true)
                 {
                     try
                     {
