@@ -193,7 +193,10 @@ namespace Aurora.Tests
             fault.AddMail("service@test.example");
 
             sharedData shared = new sharedData();
+            new EMail(ref shared).Password = "s3cret";
+            Assert.DoesNotContain("s3cret", RenviLin.Registry.Registry.Read("E-Mail", "Password", ""));
             EMail email = new EMail(ref shared);
+            Assert.Equal("s3cret", email.Password);
             Assert.Equal(2, email.Report.Count);
             Assert.Equal("one@test.example", email.Report[0]);
             Assert.Equal("two@test.example", email.Report[1]);

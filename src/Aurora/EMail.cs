@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Net.Mail;
 using System.Resources;
+using System.Security.Cryptography;
+using System.Text;
 using System.Threading;
 
 namespace Aurora
@@ -47,6 +49,14 @@ namespace Aurora
                 mySMTP = RenviLin.Registry.Registry.Read("E-Mail", "SMTP", "");
                 myUsername = RenviLin.Registry.Registry.Read("E-Mail", "Username", "");
                 myPassword = RenviLin.Registry.Registry.Read("E-Mail", "Password", "");
+                try
+                {
+                    myPassword = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(myPassword), null, DataProtectionScope.CurrentUser));
+                }
+                catch
+                {
+                    // A password saved before it was protected is read as written.
+                }
                 myMailEnabled = Boolean.Parse(RenviLin.Registry.Registry.Read("E-Mail", "Enable", "false"));
                 myWarningsEnabled = Boolean.Parse(RenviLin.Registry.Registry.Read("E-Mail", "Warnings", "false"));
                 myAuthentication = Boolean.Parse(RenviLin.Registry.Registry.Read("E-Mail", "Authentication", "false"));
@@ -199,7 +209,8 @@ namespace Aurora
             set
             {
                 myPassword = value;
-                RenviLin.Registry.Registry.Write("E-Mail", "Password", value);
+                // Kept protected for the current user, so the registry does not show it.
+                RenviLin.Registry.Registry.Write("E-Mail", "Password", Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(value), null, DataProtectionScope.CurrentUser)));
             }
         }
         public String Sender
