@@ -175,10 +175,12 @@ namespace RenviLin.Chart
                 {
                     // The X axis shows the whole day that contains startDate.
                     this.SetXAxis();
+                    string axisKey = this.yAxis1.Caption;
+                    if (this.myUnits.Length > 1) axisKey = "ALL";
                     this.yAxis1.Range = new Range
                     (
-                        double.Parse(RenviLin.Registry.Registry.Read(@"Charts", (this.myUnits.Length > 1 ? "ALL" : this.yAxis1.Caption) + @".Y.min", "0")),
-                        double.Parse(RenviLin.Registry.Registry.Read(@"Charts", (this.myUnits.Length > 1 ? "ALL" : this.yAxis1.Caption) + @".Y.max", "7000"))
+                        double.Parse(RenviLin.Registry.Registry.Read(@"Charts", axisKey + @".Y.min", "0")),
+                        double.Parse(RenviLin.Registry.Registry.Read(@"Charts", axisKey + @".Y.max", "7000"))
                     );
 
                     // The Y range and scale mode come from the registry. The range key uses the Y
@@ -274,10 +276,12 @@ namespace RenviLin.Chart
             // own.
             if (yAxis1.Mode != AxisMode.AutoScaleExact && yAxis1.Mode != AxisMode.AutoScaleLoose)
             {
+                string axisKey = this.yAxis1.Caption;
+                if (this.myUnits.Length > 1) axisKey = "ALL";
                 this.yAxis1.Range = new Range
                (
-                   double.Parse(RenviLin.Registry.Registry.Read(@"Charts", (this.myUnits.Length > 1 ? "ALL" : this.yAxis1.Caption) + @".Y.min", "0")),
-                   double.Parse(RenviLin.Registry.Registry.Read(@"Charts", (this.myUnits.Length > 1 ? "ALL" : this.yAxis1.Caption) + @".Y.max", "7000"))
+                   double.Parse(RenviLin.Registry.Registry.Read(@"Charts", axisKey + @".Y.min", "0")),
+                   double.Parse(RenviLin.Registry.Registry.Read(@"Charts", axisKey + @".Y.max", "7000"))
                );
             }
         }
